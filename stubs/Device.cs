@@ -1,0 +1,88 @@
+// Stand-in for the KNX Falcon SDK's Device: the management connection to one device of the simulated line.
+// Written from the bridge's calls; it is not the real SDK.
+namespace Knx.Falcon.ManufacturerSdk
+{
+	public sealed partial class Device
+	{
+		internal Device(Bus bus, Knx.Bus.Common.IndividualAddress address, bool connectionLess)
+		{
+			Bus = bus;
+			Address = address;
+			ConnectionLess = connectionLess;
+		}
+
+		public Bus Bus { get; }
+
+		public Knx.Bus.Common.IndividualAddress Address { get; }
+
+		public bool ConnectionLess { get; }
+
+		public bool IsConnected { get; private set; }
+
+		/// <summary>APDU length used on this connection: 15 until a longer one is negotiated.</summary>
+		public int UsedApduLength { get; private set; } = 15;
+
+		private LineDevice Target => Bus.Reach(Address);
+
+		public void Connect()
+		{
+			_ = Target;
+			IsConnected = true;
+		}
+
+		public void Disconnect() => IsConnected = false;
+
+		/// <summary>Uses the longest APDU that the device takes (PID 56), within the KNX range 15..254.</summary>
+		public int NegotiateApduLength()
+		{
+			byte[] max = ReadProperty(0, 56, Knx.Bus.Common.PropertyDataType.UnsignedInt, 1, 1, null);
+			UsedApduLength = System.Math.Clamp(max[0] << 8 | max[1], 15, 254);
+			return UsedApduLength;
+		}
+
+		public byte[] ReadProperty(byte objectIndex, byte propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, System.Action<Knx.Bus.Common.AsyncProgress> progress)
+		{
+			LineDevice device = Target;
+			return device.ReadProperty(device.ObjectAt(objectIndex), propertyId, start, count);
+		}
+
+		public byte[] ReadProperty(ushort objectType, int instance, ushort propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count)
+		{
+			LineDevice device = Target;
+			return device.ReadProperty(device.ObjectOfType(objectType, instance), propertyId, start, count);
+		}
+
+		public void WriteProperty(byte objectIndex, byte propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		{
+			LineDevice device = Target;
+			device.WriteProperty(device.ObjectAt(objectIndex), propertyId, type, start, count, data);
+		}
+
+		public void WriteProperty(ushort objectType, int instance, ushort propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		{
+			LineDevice device = Target;
+			device.WriteProperty(device.ObjectOfType(objectType, instance), propertyId, type, start, count, data);
+		}
+
+		/// <summary>Reads memory; one request carries at most UsedApduLength - 3 bytes.</summary>
+		public byte[] ReadMemory(int address, int count)
+		{
+			CheckMemoryRequest(address, count);
+			return Target.Memory[address..(address + count)];
+		}
+
+		public void WriteMemory(int address, byte[] data)
+		{
+			CheckMemoryRequest(address, data.Length);
+			data.CopyTo(Target.Memory, address);
+		}
+
+		private void CheckMemoryRequest(int address, int count)
+		{
+			if (count < 1 || count > UsedApduLength - 3 || address < 0 || address + count > 0x10000)
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: memory request of {count} bytes at 0x{address:X4} refused (APDU length {UsedApduLength})");
+			}
+		}
+	}
+}

@@ -1,0 +1,214 @@
+// Stand-in for the KNX line behind the Falcon SDK: the devices of one line, read from line.txt beside this
+// assembly. Written for the bridge's jobs; it is not part of the real SDK.
+namespace Knx.Falcon.ManufacturerSdk
+{
+	public static class Line
+	{
+		private static System.Collections.Generic.List<LineDevice> devices;
+
+		public static System.Collections.Generic.List<LineDevice> Devices => devices ??= Load();
+
+		public static LineDevice Find(Knx.Bus.Common.IndividualAddress address) => Devices.Find(d => d.Address.Equals(address));
+
+		/// <summary>Puts every device back into the state that line.txt describes.</summary>
+		public static void Reset() => devices = Load();
+
+		private static System.Collections.Generic.List<LineDevice> Load()
+		{
+			var list = new System.Collections.Generic.List<LineDevice>();
+			foreach (string row in System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppContext.BaseDirectory, "line.txt")))
+			{
+				string[] cells = row.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);
+				if (cells.Length >= 3 && !row.StartsWith('#'))
+				{
+					list.Add(new LineDevice((Knx.Bus.Common.IndividualAddress)cells[0], cells[1], cells[2]));
+				}
+			}
+			return list;
+		}
+	}
+
+	public sealed class PropertyValue
+	{
+		public PropertyValue(Knx.Bus.Common.PropertyDataType type, byte[] data)
+		{
+			Type = type;
+			Data = data;
+		}
+
+		public Knx.Bus.Common.PropertyDataType Type { get; }
+
+		public byte[] Data { get; set; }
+
+		public int ElementSize => ElementSizeOf(Type);
+
+		public static int ElementSizeOf(Knx.Bus.Common.PropertyDataType type)
+		{
+			int code = (int)type;
+			if (code >= 0x11 && code <= 0x1A)
+			{
+				return code - 0x10;
+			}
+			return code switch { 0 or 1 or 2 => 1, 3 or 4 or 5 => 2, 6 or 7 or 0xD => 3, 8 or 9 or 0xA => 4, 0xB or 0xF => 8, 0xC => 10, 0xE => 5, _ => 1 };
+		}
+	}
+
+	public sealed class InterfaceObject
+	{
+		public InterfaceObject(ushort objectType)
+		{
+			ObjectType = objectType;
+			Properties[1] = new PropertyValue(Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { (byte)(objectType >> 8), (byte)objectType });
+		}
+
+		public ushort ObjectType { get; }
+
+		public System.Collections.Generic.Dictionary<int, PropertyValue> Properties { get; } = new System.Collections.Generic.Dictionary<int, PropertyValue>();
+
+		/// <summary>KNX load state of PID 5 (0 unloaded, 1 loaded, 2 loading, 3 error).</summary>
+		public byte LoadState { get; set; }
+
+		/// <summary>Segments allocated by additional load controls while loading: (start address, size).</summary>
+		public System.Collections.Generic.List<(int Start, int Size)> Segments { get; } = new System.Collections.Generic.List<(int, int)>();
+	}
+
+	/// <summary>One simulated device on the line.</summary>
+	public sealed partial class LineDevice
+	{
+		public const byte Unloaded = 0, Loaded = 1, Loading = 2, LoadError = 3;
+
+		public LineDevice(Knx.Bus.Common.IndividualAddress address, string serialNumber, string medium)
+		{
+			Address = address;
+			SerialNumber = serialNumber;
+			Medium = medium;
+			var device = new InterfaceObject(0);
+			byte[] serial = System.Convert.FromHexString(serialNumber.Replace(":", ""));
+			device.Properties[11] = new PropertyValue(Knx.Bus.Common.PropertyDataType.Generic06, serial);
+			device.Properties[25] = new PropertyValue(Knx.Bus.Common.PropertyDataType.Generic02, new byte[] { 0x00, 0x01 });
+			device.Properties[56] = new PropertyValue(Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { 0x00, (byte)(medium == "RF" ? 55 : 254) });
+			Objects.Add(device);
+			for (ushort type = 1; type <= 4; type++)
+			{
+				Objects.Add(new InterfaceObject(type));
+			}
+		}
+
+		public Knx.Bus.Common.IndividualAddress Address { get; set; }
+
+		public string SerialNumber { get; }
+
+		/// <summary>TP, RF, PL or IP.</summary>
+		public string Medium { get; }
+
+		public bool ProgrammingMode { get; set; }
+
+		public byte[] Memory { get; } = new byte[0x10000];
+
+		public System.Collections.Generic.List<InterfaceObject> Objects { get; } = new System.Collections.Generic.List<InterfaceObject>();
+
+		public InterfaceObject ObjectOfType(int objectType, int instance)
+		{
+			int seen = 0;
+			foreach (InterfaceObject obj in Objects)
+			{
+				if (obj.ObjectType == objectType && ++seen == instance)
+				{
+					return obj;
+				}
+			}
+			throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: no interface object of type {objectType}, instance {instance}");
+		}
+
+		public InterfaceObject ObjectAt(int objectIndex)
+		{
+			if (objectIndex < 0 || objectIndex >= Objects.Count)
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: no interface object at index {objectIndex}");
+			}
+			return Objects[objectIndex];
+		}
+
+		public byte[] ReadProperty(InterfaceObject obj, int propertyId, int start, int count)
+		{
+			if (propertyId == 5)
+			{
+				return new byte[] { obj.LoadState };
+			}
+			if (!obj.Properties.TryGetValue(propertyId, out PropertyValue value))
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: object type {obj.ObjectType} has no property {propertyId}");
+			}
+			int size = value.ElementSize;
+			int elements = value.Data.Length / size;
+			if (start == 0)
+			{
+				return new byte[] { (byte)(elements >> 8), (byte)elements };
+			}
+			if (start < 1 || count < 1 || start - 1 + count > elements)
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: property {propertyId} has {elements} elements, {count} from {start} asked");
+			}
+			return value.Data[((start - 1) * size)..((start - 1 + count) * size)];
+		}
+
+		public void WriteProperty(InterfaceObject obj, int propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		{
+			if (propertyId == 5)
+			{
+				ControlLoadState(obj, data);
+				return;
+			}
+			if (!obj.Properties.TryGetValue(propertyId, out PropertyValue value))
+			{
+				value = obj.Properties[propertyId] = new PropertyValue(type, System.Array.Empty<byte>());
+			}
+			int size = value.ElementSize;
+			if (start < 1 || count < 1 || data.Length != count * size)
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: write of property {propertyId} refused ({count} elements of {size} bytes from {start}, {data.Length} bytes given)");
+			}
+			int end = (start - 1 + count) * size;
+			if (end > value.Data.Length)
+			{
+				byte[] grown = new byte[end];
+				value.Data.CopyTo(grown, 0);
+				value.Data = grown;
+			}
+			data.CopyTo(value.Data, (start - 1) * size);
+		}
+
+		/// <summary>The KNX load state machine driven by the events written to PID 5.</summary>
+		private void ControlLoadState(InterfaceObject obj, byte[] data)
+		{
+			switch (data.Length == 0 ? -1 : data[0])
+			{
+				case 1:
+					obj.LoadState = obj.LoadState == Unloaded || obj.LoadState == Loading ? Loading : LoadError;
+					break;
+				case 2:
+					obj.LoadState = obj.LoadState == Loading && LoadCompletes(obj) ? Loaded : LoadError;
+					break;
+				case 3:
+					if (obj.LoadState == Loading && data.Length == 10)
+					{
+						obj.Segments.Add((data[2] << 8 | data[3], data[4] << 8 | data[5]));
+					}
+					else
+					{
+						obj.LoadState = LoadError;
+					}
+					break;
+				case 4:
+					obj.LoadState = Unloaded;
+					obj.Segments.Clear();
+					break;
+				default:
+					throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: load state control {System.Convert.ToHexString(data)} refused");
+			}
+		}
+
+		/// <summary>Whether what was loaded into the object lets it complete loading.</summary>
+		private bool LoadCompletes(InterfaceObject obj) => true;
+	}
+}
