@@ -10,10 +10,39 @@ namespace ManagedBridge
 			m_bus = bus;
 		}
 
-		internal void writeBooleanGroupValue(ushort address, bool value, int priority) => throw new System.NotImplementedException();
+		internal void writeBooleanGroupValue(ushort address, bool value, int priority)
+		{
+			writeGroupValue(address, new byte[] { (byte)(value ? 1 : 0) }, priority);
+		}
 
-		internal void writeByteGroupValue(ushort address, byte value, int priority) => throw new System.NotImplementedException();
+		internal void writeByteGroupValue(ushort address, byte value, int priority)
+		{
+			writeGroupValue(address, new byte[] { value }, priority);
+		}
 
-		internal void readGroupValue(ushort address) => throw new System.NotImplementedException();
+		internal void readGroupValue(ushort address)
+		{
+			try
+			{
+				(byte[] value, Knx.Bus.Common.Priority priority) = m_bus.ReadGroupValue(address);
+				Module1.ve(string.Format("Group value {0}: {1} (priority {2})", Module1.vh(address), System.Convert.ToHexString(value), priority), false);
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+			}
+		}
+
+		private void writeGroupValue(ushort address, byte[] value, int priority)
+		{
+			try
+			{
+				m_bus.WriteGroupValue(address, value, (Knx.Bus.Common.Priority)priority);
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+			}
+		}
 	}
 }

@@ -80,16 +80,21 @@ namespace ManagedBridge
 		AddressTable = 1,
 		AssociationTable = 2,
 		ApplicationProgram = 3,
-		InterfaceProgram = 4
+		InterfaceProgram = 4,
+		Router = 6
 	}
 
 	internal enum SBCState
 	{
+		Disabled = 0,
+		Enabled = 1
 	}
 
 	internal enum DownloadError
 	{
-		Success
+		Success,
+		CommunicationError,
+		LoadStateError
 	}
 
 	internal enum ConnectionError

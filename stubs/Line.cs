@@ -92,6 +92,10 @@ namespace Knx.Falcon.ManufacturerSdk
 			{
 				Objects.Add(new InterfaceObject(type));
 			}
+			if (medium == "TP/RF")
+			{
+				Objects.Add(new InterfaceObject(6));
+			}
 		}
 
 		public Knx.Bus.Common.IndividualAddress Address { get; set; }
