@@ -4,25 +4,23 @@ internal static unsafe partial class Program
 	private static void MonitorAndCoupler(ManagedBridge.KnxAccessor* usb)
 	{
 		ManagedBridge.Monitor_p* monitor = *(ManagedBridge.Monitor_p**)Module1.qr(usb);
-		System.Console.WriteLine("write 1/2/3 = true (priority Low), 1/2/4 = 0x7F (priority Alarm); read 1/2/3, 1/2/4, 1/2/5:");
+		System.Console.WriteLine("write 1/2/3 = true (Low), 1/2/4 = 0x7F (Alarm); read 1/2/3, 1/2/4, 1/2/5:");
 		Module1.agp(monitor, 0x0A03, true, 3);
 		Module1.agq(monitor, 0x0A04, 0x7F, 2);
 		Module1.agr(monitor, 0x0A03);
 		Module1.agr(monitor, 0x0A04);
 		Module1.agr(monitor, 0x0A05);
-		ManagedBridge.DeviceInfo* config = (ManagedBridge.DeviceInfo*)Module1.@new(112uL);
+		byte* config = (byte*)Module1.@new(112uL);
 		new System.Span<byte>(config, 112).Clear();
 		Module1.sx((std.s*)config, "1.1.0");
-		Module1.sx((std.s*)((byte*)config + 32), "");
+		Module1.sx((std.s*)(config + 32), "");
 		ManagedBridge.MediaCouplerManager* coupler = Module1.qs(usb, (ManagedBridge.MediaCouplerConfig*)config);
 		ManagedBridge.MediaCouplerManager_p* p = *(ManagedBridge.MediaCouplerManager_p**)((byte*)coupler + 48);
-		System.Console.WriteLine($"coupler 1.1.0: SBC control enabled: {Module1.aks(p, ManagedBridge.SBCState.Enabled)}");
-		System.Console.WriteLine($"begin download: {Module1.aku(p)}");
-		System.Console.WriteLine($"write 01020304 at filter table offset 8: {Module1.akw(p, 8, new byte[] { 1, 2, 3, 4 })}");
+		System.Console.WriteLine($"coupler 1.1.0 SBC enable: {Module1.aks(p, ManagedBridge.SBCState.Enabled)}, begin download: {Module1.aku(p)}");
+		System.Console.WriteLine($"filter table offset 8 = 01020304: {Module1.akw(p, 8, new byte[] { 1, 2, 3, 4 })}");
 		Knx.Falcon.ManufacturerSdk.Device device = Module1.afd(Module1.adh(*(ManagedBridge.DeviceMemoryManager**)((byte*)coupler + 16)));
-		System.Console.WriteLine($"read back: {System.Convert.ToHexString(device.ReadProperty(6, 1, 23, Knx.Bus.Common.PropertyDataType.UnsignedChar, 9, 4))}");
+		System.Console.WriteLine($"read back: {System.Convert.ToHexString(device.ReadProperty(6, 1, 23, Knx.Bus.Common.PropertyDataType.UnsignedChar, 9, 4))}; clear");
 		Module1.alf(coupler, true);
 		Module1.akq((ManagedBridge.MediaCouplerConfig*)config);
-		System.Console.WriteLine("coupler cleared");
 	}
 }

@@ -1,6 +1,6 @@
 namespace ManagedBridge
 {
-	/// <summary>The managed half of MediaCouplerManager: configures a media coupler's router object (SBC control PID 112, filter table PID 23).</summary>
+	/// <summary>The managed half of MediaCouplerManager: configures a media coupler through its DeviceMemoryManager.</summary>
 	internal class MediaCouplerManagerPrivate
 	{
 		private readonly unsafe DeviceMemoryManager* m_memory;
@@ -17,19 +17,12 @@ namespace ManagedBridge
 
 		internal DownloadError beginDownload()
 		{
-			try
+			// router object (6): unload (4), start loading (1), then loading (2); SBC control PID 112, filter table PID 23
+			if (writeRouterProperty(5, 1, new byte[] { 4 }) && writeRouterProperty(5, 1, new byte[] { 1 }))
 			{
-				Knx.Falcon.ManufacturerSdk.Device device = this.device();
-				// load state control: unload (4), then start loading (1); the router object must then be loading (2)
-				device.WriteProperty((ushort)ObjectType.Router, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1, new byte[] { 4 });
-				device.WriteProperty((ushort)ObjectType.Router, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1, new byte[] { 1 });
-				return device.ReadProperty((ushort)ObjectType.Router, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == 2 ? DownloadError.Success : DownloadError.LoadStateError;
+				return device().ReadProperty((ushort)ObjectType.Router, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == 2 ? DownloadError.Success : DownloadError.LoadStateError;
 			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return DownloadError.CommunicationError;
-			}
+			return DownloadError.CommunicationError;
 		}
 
 		internal bool writeToFilterTable(int tableOffset, byte[] data)

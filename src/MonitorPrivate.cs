@@ -12,12 +12,19 @@ namespace ManagedBridge
 
 		internal void writeBooleanGroupValue(ushort address, bool value, int priority)
 		{
-			writeGroupValue(address, new byte[] { (byte)(value ? 1 : 0) }, priority);
+			writeByteGroupValue(address, (byte)(value ? 1 : 0), priority);
 		}
 
 		internal void writeByteGroupValue(ushort address, byte value, int priority)
 		{
-			writeGroupValue(address, new byte[] { value }, priority);
+			try
+			{
+				m_bus.WriteGroupValue(address, new byte[] { value }, (Knx.Bus.Common.Priority)priority);
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+			}
 		}
 
 		internal void readGroupValue(ushort address)
@@ -33,16 +40,5 @@ namespace ManagedBridge
 			}
 		}
 
-		private void writeGroupValue(ushort address, byte[] value, int priority)
-		{
-			try
-			{
-				m_bus.WriteGroupValue(address, value, (Knx.Bus.Common.Priority)priority);
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-			}
-		}
 	}
 }

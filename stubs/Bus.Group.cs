@@ -1,5 +1,4 @@
-// Stand-in for the KNX Falcon SDK's group communication on the simulated line (Line.cs): every device keeps the
-// group values written on the line. Written from the bridge's calls; it is not the real SDK.
+// Stand-in for the KNX Falcon SDK's group communication on the simulated line; it is not the real SDK.
 namespace Knx.Bus.Common
 {
 	/// <summary>KNX telegram priorities.</summary>
@@ -16,7 +15,7 @@ namespace Knx.Falcon.ManufacturerSdk
 {
 	public sealed partial class Bus
 	{
-		/// <summary>A group value write: every device on the line keeps the value with the telegram's priority.</summary>
+		/// <summary>Every device on the line keeps the value with the telegram's priority.</summary>
 		public void WriteGroupValue(ushort address, byte[] value, Knx.Bus.Common.Priority priority)
 		{
 			foreach (LineDevice device in GroupMembers())
@@ -25,7 +24,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			}
 		}
 
-		/// <summary>A group value read: the first device that keeps a value answers with it (at the priority it was written with).</summary>
+		/// <summary>The first device that keeps a value answers with it.</summary>
 		public (byte[] Value, Knx.Bus.Common.Priority Priority) ReadGroupValue(ushort address)
 		{
 			LineDevice device = GroupMembers().Find(d => d.GroupValues.ContainsKey(address)) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException($"No response to the read of {address >> 11}/{address >> 8 & 7}/{address & 0xFF}");
@@ -37,6 +36,6 @@ namespace Knx.Falcon.ManufacturerSdk
 
 	public sealed partial class LineDevice
 	{
-		public System.Collections.Generic.Dictionary<ushort, (byte[] Value, Knx.Bus.Common.Priority Priority)> GroupValues { get; } = new System.Collections.Generic.Dictionary<ushort, (byte[], Knx.Bus.Common.Priority)>();
+		public System.Collections.Generic.Dictionary<ushort, (byte[] Value, Knx.Bus.Common.Priority Priority)> GroupValues { get; } = new();
 	}
 }
