@@ -80,7 +80,9 @@ namespace ManagedBridge
 		AddressTable = 1,
 		AssociationTable = 2,
 		ApplicationProgram = 3,
-		InterfaceProgram = 4
+		InterfaceProgram = 4,
+		RfMedium = 19,
+		FirmwareUpdate = 50000
 	}
 
 	internal enum SBCState

@@ -92,6 +92,11 @@ namespace Knx.Falcon.ManufacturerSdk
 			{
 				Objects.Add(new InterfaceObject(type));
 			}
+			Objects.Add(UpdateObject(serial));
+			if (medium == "RF")
+			{
+				Objects.Add(new InterfaceObject(RfMediumObjectType));
+			}
 		}
 
 		public Knx.Bus.Common.IndividualAddress Address { get; set; }
@@ -131,6 +136,7 @@ namespace Knx.Falcon.ManufacturerSdk
 
 		public byte[] ReadProperty(InterfaceObject obj, int propertyId, int start, int count)
 		{
+			Measure(obj, propertyId);
 			if (propertyId == 5)
 			{
 				return new byte[] { obj.LoadState };
@@ -209,6 +215,6 @@ namespace Knx.Falcon.ManufacturerSdk
 		}
 
 		/// <summary>Whether what was loaded into the object lets it complete loading.</summary>
-		private bool LoadCompletes(InterfaceObject obj) => true;
+		private bool LoadCompletes(InterfaceObject obj) => obj.ObjectType != UpdateObjectType || ImageCrcMatches(obj);
 	}
 }
