@@ -1,16 +1,14 @@
-// Stand-in for a device's firmware-update and RF diagnostic side on the simulated line: its update object, the image
-// it receives, checks and runs, and its RF diagnostic tables. Written for the bridge's jobs; not the real SDK.
+// Stand-in for a device's firmware update object and RF diagnostic tables on the simulated line; not the real SDK.
 namespace Knx.Falcon.ManufacturerSdk
 {
 	public sealed partial class Device
 	{
-		/// <summary>Restarts the device: it then runs the image that its update object holds loaded.</summary>
 		public void Restart() => Target.Restart();
 	}
 
 	public sealed partial class LineDevice
 	{
-		/// <summary>The update object's PIDs: 51 update area (start, size), 52 image CRC, 53 hard id, 54 soft id, 55 rescue area address.</summary>
+		/// <summary>Update object PIDs: 51 update area (start, size), 52 image CRC, 53 hard id, 54 soft id, 55 rescue area address.</summary>
 		public const ushort UpdateObjectType = 50000, RfMediumObjectType = 19;
 
 		/// <summary>The image the device runs; its first 4 bytes are its soft id.</summary>
@@ -27,6 +25,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			return update;
 		}
 
+		/// <summary>A restart runs the image that the update object holds loaded.</summary>
 		public void Restart()
 		{
 			InterfaceObject update = ObjectOfType(UpdateObjectType, 1);
@@ -39,7 +38,6 @@ namespace Knx.Falcon.ManufacturerSdk
 
 		private byte[] Image(InterfaceObject update) => Memory[update.Segments[^1].Start..(update.Segments[^1].Start + update.Segments[^1].Size)];
 
-		/// <summary>Load completed of the update object: the image in its segment must match the CRC written to PID 52.</summary>
 		private bool ImageCrcMatches(InterfaceObject update) => update.Segments.Count > 0 && Crc16(Image(update)) == (update.Properties[52].Data[0] << 8 | update.Properties[52].Data[1]);
 
 		/// <summary>CRC-16/CCITT (polynomial 0x1021, initial 0xFFFF).</summary>
@@ -57,8 +55,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			return (ushort)crc;
 		}
 
-		/// <summary>Before PID 62 (RSSI table) of the RF medium object is read: the RSSI in dBm received from each address of
-		/// the diagnostic filter table (PID 61, 3 bytes an entry), weaker the farther the address is from the device's own.</summary>
+		/// <summary>RSSI table (PID 62): per filter table entry (PID 61, 3 bytes), -30 dBm less 1 a step of address distance.</summary>
 		private void Measure(InterfaceObject obj, int propertyId)
 		{
 			if (obj.ObjectType == RfMediumObjectType && propertyId == 62)
