@@ -10,24 +10,70 @@ namespace ManagedBridge
 			m_connection = connection;
 		}
 
-		internal byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => throw new System.NotImplementedException();
+		internal byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => run(() => device().ReadProperty((byte)objectIndex, (byte)propertyId, (Knx.Bus.Common.PropertyDataType)propertyType, startElement, count, null), null);
 
-		internal ulong readSoftHardId(int propertyId) => throw new System.NotImplementedException();
+		internal ulong readSoftHardId(int propertyId) => run(() => readLong(propertyId, 1), ulong.MaxValue);
 
-		internal bool unloadUpdateObject() => throw new System.NotImplementedException();
+		internal bool unloadUpdateObject() => control(new byte[] { 4 }, 0);
 
-		internal bool loadUpdateObject() => throw new System.NotImplementedException();
+		internal bool loadUpdateObject() => control(new byte[] { 1 }, 2);
 
-		internal ulong allocSegment(ulong size) => throw new System.NotImplementedException();
+		/// <summary>A segment at the start of the update area (PID 51: start, size); ulong.MaxValue when it does not fit.</summary>
+		internal ulong allocSegment(ulong size) => run(() =>
+		{
+			ulong start = readLong(51, 1);
+			return size > readLong(51, 2) || !control(new byte[] { 3, 0, (byte)(start >> 8), (byte)start, (byte)(size >> 8), (byte)size, 255, 2, 0, 0 }, 2) ? ulong.MaxValue : start;
+		}, ulong.MaxValue);
 
-		internal bool writeFirmwareCRC(ushort crc) => throw new System.NotImplementedException();
+		internal bool writeFirmwareCRC(ushort crc) => run(() => write(52, Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { (byte)(crc >> 8), (byte)crc }), false);
 
-		internal bool updateObjectLoadCompleted() => throw new System.NotImplementedException();
+		internal bool updateObjectLoadCompleted() => control(new byte[] { 2 }, 1);
 
-		internal bool writeFirmwareBlock(uint address, byte[] data) => throw new System.NotImplementedException();
+		internal bool writeFirmwareBlock(uint address, byte[] data) => run(() =>
+		{
+			Knx.Falcon.ManufacturerSdk.Device target = device();
+			for (int done = 0; done < data.Length; done += target.UsedApduLength - 3)
+			{
+				target.WriteMemory((int)address + done, data[done..System.Math.Min(data.Length, done + target.UsedApduLength - 3)]);
+			}
+			return true;
+		}, false);
 
-		internal bool patchRescueArea(byte[] data) => throw new System.NotImplementedException();
+		/// <summary>Writes the data at the rescue area's address (PID 55).</summary>
+		internal bool patchRescueArea(byte[] data) => run(() => writeFirmwareBlock((uint)readLong(55, 1), data), false);
 
-		internal bool activateNewImage() => throw new System.NotImplementedException();
+		/// <summary>Restarts the device, which then runs the image loaded into its update object.</summary>
+		internal bool activateNewImage() => run(() =>
+		{
+			device().Restart();
+			return true;
+		}, false);
+
+		private unsafe Knx.Falcon.ManufacturerSdk.Device device() => Module1.afd(m_connection);
+
+		private ulong readLong(int propertyId, int start) => System.Buffers.Binary.BinaryPrimitives.ReadUInt32BigEndian(device().ReadProperty((ushort)ObjectType.FirmwareUpdate, 1, (ushort)propertyId, Knx.Bus.Common.PropertyDataType.UnsignedLong, start, 1));
+
+		private bool write(int propertyId, Knx.Bus.Common.PropertyDataType type, byte[] data)
+		{
+			device().WriteProperty((ushort)ObjectType.FirmwareUpdate, 1, (ushort)propertyId, type, 1, 1, data);
+			return true;
+		}
+
+		/// <summary>Writes a load state control event; whether the update object is then in the given state.</summary>
+		private bool control(byte[] loadEvent, byte state) => run(() => write(5, Knx.Bus.Common.PropertyDataType.Control, loadEvent) && device().ReadProperty((ushort)ObjectType.FirmwareUpdate, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == state, false);
+
+		/// <summary>The job's result; on an exception, logs it and gives failed.</summary>
+		internal static T run<T>(System.Func<T> job, T failed)
+		{
+			try
+			{
+				return job();
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+				return failed;
+			}
+		}
 	}
 }

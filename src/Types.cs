@@ -81,7 +81,9 @@ namespace ManagedBridge
 		AssociationTable = 2,
 		ApplicationProgram = 3,
 		InterfaceProgram = 4,
-		Router = 6
+		Router = 6,
+		RfMedium = 19,
+		FirmwareUpdate = 50000
 	}
 
 	internal enum SBCState
