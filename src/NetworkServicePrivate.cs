@@ -10,18 +10,125 @@ namespace ManagedBridge
 			m_bus = bus;
 		}
 
-		internal int waitForStableConnection(int time) => throw new System.NotImplementedException();
+		/// <summary>The seconds waited until the bus was connected, -1 when it was not within time seconds.</summary>
+		internal int waitForStableConnection(int time)
+		{
+			int waited = 0;
+			while (m_bus.ConnectionState != Knx.Falcon.ManufacturerSdk.BusConnectionState.Connected)
+			{
+				if (waited++ >= time)
+				{
+					return -1;
+				}
+				System.Threading.Thread.Sleep(1000);
+			}
+			return waited;
+		}
 
-		internal unsafe bool writeSBC(DeviceInfo* info, bool activate) => throw new System.NotImplementedException();
+		/// <summary>Switches the SBC bit (PID 56, coupler service control, of the router object) of the device the info names.</summary>
+		internal unsafe bool writeSBC(DeviceInfo* info, bool activate)
+		{
+			try
+			{
+				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
+				device.WriteProperty((ushort)ObjectType.Router, 1, 56, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) });
+				device.Disconnect();
+				return true;
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+				return false;
+			}
+		}
 
-		internal Knx.Bus.Common.DomainAndIndividualAddress readDomainAndIndividualAddressBySerialNumber(string serialNumber) => throw new System.NotImplementedException();
+		/// <summary>The answer of the device with the serial number; null when none answers.</summary>
+		internal Knx.Bus.Common.DomainAndIndividualAddress readDomainAndIndividualAddressBySerialNumber(string serialNumber)
+		{
+			try
+			{
+				return m_bus.Network.ReadDomainAndIndividualAddress(serialNumber);
+			}
+			catch (Knx.Bus.Common.Exceptions.CommunicationException)
+			{
+				return null;
+			}
+		}
 
-		internal unsafe bool writeDomainAddressBySerialNumber(string serialNumber, string domainAddress, bool useSystemBroadcast, NetworkObjectCreationPolicy policy, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey) => throw new System.NotImplementedException();
+		internal unsafe bool writeDomainAddressBySerialNumber(string serialNumber, string domainAddress, bool useSystemBroadcast, NetworkObjectCreationPolicy policy, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey)
+		{
+			Knx.Bus.Common.DomainAddress domain = new Knx.Bus.Common.DomainAddress(System.Convert.FromHexString(domainAddress));
+			return writeBySerialNumber(serialNumber, invalidToolKey, protectedByUnknownKey, ignoreInvalidToolkey, key => m_bus.Network.WriteDomainAddress(serialNumber, domain, useSystemBroadcast, key));
+		}
 
-		internal unsafe bool writeAddressBySerialNumber(string address, string serialNumber, NetworkObjectCreationPolicy policy, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey) => throw new System.NotImplementedException();
+		internal unsafe bool writeAddressBySerialNumber(string address, string serialNumber, NetworkObjectCreationPolicy policy, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey)
+		{
+			Knx.Bus.Common.IndividualAddress individualAddress = (Knx.Bus.Common.IndividualAddress)address;
+			return writeBySerialNumber(serialNumber, invalidToolKey, protectedByUnknownKey, ignoreInvalidToolkey, key => m_bus.Network.WriteIndividualAddress(serialNumber, individualAddress, key));
+		}
 
-		internal unsafe string readSerialNumber(DeviceInfo* info, ConnectionError* err) => throw new System.NotImplementedException();
+		/// <summary>Writes to the device with the serial number secured with its tool key, else (or when the tool key is invalid and ignored) its FDSK.</summary>
+		private unsafe bool writeBySerialNumber(string serialNumber, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey, System.Action<Knx.Bus.Common.EncryptedBuffer> write)
+		{
+			if (readDomainAndIndividualAddressBySerialNumber(serialNumber) == null)
+			{
+				return false;
+			}
+			SecureServicePrivate security = Module1.ani((fe*)Module1.ami());
+			Knx.Bus.Common.EncryptedBuffer toolKey = security.toolKey(serialNumber);
+			Knx.Bus.Common.EncryptedBuffer fdsk = security.fdsk(serialNumber);
+			if (tryWrite(write, toolKey ?? fdsk))
+			{
+				return true;
+			}
+			if (toolKey != null)
+			{
+				*invalidToolKey = true;
+				if (!ignoreInvalidToolkey || tryWrite(write, fdsk))
+				{
+					return ignoreInvalidToolkey;
+				}
+			}
+			*protectedByUnknownKey = true;
+			return false;
+		}
 
-		internal string localIndividualAddress() => throw new System.NotImplementedException();
+		private static bool tryWrite(System.Action<Knx.Bus.Common.EncryptedBuffer> write, Knx.Bus.Common.EncryptedBuffer key)
+		{
+			try
+			{
+				write(key);
+				return true;
+			}
+			catch (Knx.Bus.Common.Exceptions.CommunicationException ex)
+			{
+				Module1.uu(ex);
+				return false;
+			}
+		}
+
+		/// <summary>The serial number (PID 11) of the device the info names, "" with err set when it does not answer.</summary>
+		internal unsafe string readSerialNumber(DeviceInfo* info, ConnectionError* err)
+		{
+			try
+			{
+				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
+				string serial = System.Convert.ToHexString(device.ReadProperty(0, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
+				device.Disconnect();
+				*err = ConnectionError.None;
+				return serial[..4] + ":" + serial[4..];
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+				*err = ex is Knx.Bus.Common.Exceptions.NoResponseReceivedException ? ConnectionError.NoAnswer : ConnectionError.ConnectorError;
+				return "";
+			}
+		}
+
+		internal string localIndividualAddress()
+		{
+			return m_bus.LocalIndividualAddress.ToString();
+		}
 	}
 }

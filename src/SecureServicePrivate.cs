@@ -6,18 +6,34 @@ namespace ManagedBridge
 		/// <summary>The caller's void(const unsigned char* data, int length) that stores the security data.</summary>
 		internal System.UIntPtr saveSecurityDataFn;
 
-		/// <summary>The caller's key generator, used for tool keys when set.</summary>
+		/// <summary>The caller's void(unsigned char* key, int length) that fills a new key, used for tool keys when set.</summary>
 		internal System.UIntPtr generateKeyFn;
 
 		private Knx.Falcon.ManufacturerSdk.Bus m_bus;
 
 		private SecurityMode m_securityMode;
 
+		/// <summary>Sequence counters by individual address, shared with the bus.</summary>
 		private readonly System.Collections.Generic.Dictionary<string, ulong> m_sequenceCounters = new System.Collections.Generic.Dictionary<string, ulong>();
+
+		/// <summary>The key used to talk to each individual address, shared with the bus.</summary>
+		private readonly System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer> m_addressKeys = new System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer>();
+
+		/// <summary>FDSK, tool key and P2P key by serial number.</summary>
+		private readonly System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer[]> m_deviceKeys = new System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer[]>();
+
+		private readonly System.Collections.Generic.Dictionary<int, Knx.Bus.Common.EncryptedBuffer> m_groupKeys = new System.Collections.Generic.Dictionary<int, Knx.Bus.Common.EncryptedBuffer>();
+
+		private Knx.Bus.Common.EncryptedBuffer m_commonKey;
+
+		/// <summary>The password the sequence counters were loaded with; the saved security data is encrypted with it.</summary>
+		private System.Security.SecureString m_password = Module1.vb("");
 
 		internal void initBus(Knx.Falcon.ManufacturerSdk.Bus bus)
 		{
 			m_bus = bus;
+			bus.DeviceKeys = m_addressKeys;
+			bus.SequenceCounters = m_sequenceCounters;
 		}
 
 		internal void setSecurityMode(SecurityMode securityMode)
@@ -33,59 +49,182 @@ namespace ManagedBridge
 		internal void clearKeys()
 		{
 			m_sequenceCounters.Clear();
+			m_addressKeys.Clear();
+			m_deviceKeys.Clear();
+			m_groupKeys.Clear();
+			m_commonKey = null;
 		}
 
-		/// <summary>Hands the devices' sequence counters (serial number and counter, a line each) to saveSecurityDataFn.</summary>
+		/// <summary>Hands the sequence counters, encrypted with the password, to saveSecurityDataFn.</summary>
 		internal unsafe void saveSecurityData()
 		{
 			if (saveSecurityDataFn == System.UIntPtr.Zero)
 			{
 				return;
 			}
-			System.Text.StringBuilder text = new System.Text.StringBuilder();
-			foreach (System.Collections.Generic.KeyValuePair<string, ulong> counter in m_sequenceCounters)
-			{
-				text.Append(counter.Key).Append(' ').Append(counter.Value).Append('\n');
-			}
-			byte[] data = System.Text.Encoding.ASCII.GetBytes(text.ToString());
+			byte[] data = Knx.Falcon.ManufacturerSdk.SecurityData.Save(m_sequenceCounters, m_password);
 			fixed (byte* ptr = data)
 			{
 				((delegate* unmanaged[Cdecl]<byte*, int, void>)(void*)saveSecurityDataFn)(ptr, data.Length);
 			}
 		}
 
-		internal void removeInvalidToolKey(string serialNumber) => throw new System.NotImplementedException();
+		internal void removeInvalidToolKey(string serialNumber)
+		{
+			keys(serialNumber)[1] = null;
+		}
 
-		internal void useCommonKeyForDevice(string serialNumber) => throw new System.NotImplementedException();
+		internal void useCommonKeyForDevice(string serialNumber)
+		{
+			keys(serialNumber)[1] = m_commonKey;
+		}
 
-		internal void useCommonKeyForAddress(string address) => throw new System.NotImplementedException();
+		internal void useCommonKeyForAddress(string address)
+		{
+			m_addressKeys[address] = m_commonKey;
+		}
 
-		internal void loadGroupAddressKey(int address, byte[] key) => throw new System.NotImplementedException();
+		internal void loadGroupAddressKey(int address, byte[] key)
+		{
+			m_groupKeys[address] = new Knx.Bus.Common.EncryptedBuffer(key);
+		}
 
-		internal void loadDeviceKeys(string serialNumber, byte[] fdsk, byte[] toolkey, byte[] p2pKey) => throw new System.NotImplementedException();
+		/// <summary>Keeps the keys of a device; a null or empty key is not known.</summary>
+		internal void loadDeviceKeys(string serialNumber, byte[] fdsk, byte[] toolkey, byte[] p2pKey)
+		{
+			m_deviceKeys[serialNumber] = System.Array.ConvertAll(new byte[][] { fdsk, toolkey, p2pKey }, k => k == null || k.Length == 0 ? null : new Knx.Bus.Common.EncryptedBuffer(k));
+		}
 
-		internal void setCommonKey(byte[] commonKey) => throw new System.NotImplementedException();
+		internal void setCommonKey(byte[] commonKey)
+		{
+			m_commonKey = new Knx.Bus.Common.EncryptedBuffer(commonKey);
+		}
 
-		internal Knx.Bus.Common.EncryptedBuffer fdsk(string serialNumber) => throw new System.NotImplementedException();
+		internal Knx.Bus.Common.EncryptedBuffer fdsk(string serialNumber)
+		{
+			return keys(serialNumber)[0];
+		}
 
-		internal Knx.Bus.Common.EncryptedBuffer toolKey(string serialNumber) => throw new System.NotImplementedException();
+		internal Knx.Bus.Common.EncryptedBuffer toolKey(string serialNumber)
+		{
+			return keys(serialNumber)[1];
+		}
 
-		internal Knx.Bus.Common.EncryptedBuffer commonKey() => throw new System.NotImplementedException();
+		internal Knx.Bus.Common.EncryptedBuffer commonKey()
+		{
+			return m_commonKey;
+		}
 
-		internal bool useToolKey(string address, string serialNumber) => throw new System.NotImplementedException();
+		/// <summary>Talks to the address with the device's tool key; false when none is known.</summary>
+		internal bool useToolKey(string address, string serialNumber)
+		{
+			return useKey(address, toolKey(serialNumber));
+		}
 
-		internal bool useFactoryKey(string address, string serialNumber) => throw new System.NotImplementedException();
+		internal bool useFactoryKey(string address, string serialNumber)
+		{
+			return useKey(address, fdsk(serialNumber));
+		}
 
-		internal void clearDeviceCommunicationKeys(string address) => throw new System.NotImplementedException();
+		internal void clearDeviceCommunicationKeys(string address)
+		{
+			m_addressKeys.Remove(address);
+		}
 
-		internal Knx.Bus.Common.EncryptedBuffer generateToolKey(string serialNumber) => throw new System.NotImplementedException();
+		/// <summary>A new tool key (from generateKeyFn when set), written to the device with the key it has now; null when the device does not take it.</summary>
+		internal unsafe Knx.Bus.Common.EncryptedBuffer generateToolKey(string serialNumber)
+		{
+			byte[] bytes = new byte[16];
+			if (generateKeyFn != System.UIntPtr.Zero)
+			{
+				fixed (byte* ptr = bytes)
+				{
+					((delegate* unmanaged[Cdecl]<byte*, int, void>)(void*)generateKeyFn)(ptr, bytes.Length);
+				}
+			}
+			else
+			{
+				System.Security.Cryptography.RandomNumberGenerator.Fill(bytes);
+			}
+			Knx.Bus.Common.EncryptedBuffer key = new Knx.Bus.Common.EncryptedBuffer(bytes);
+			try
+			{
+				m_bus.Network.WriteToolKey(serialNumber, toolKey(serialNumber) ?? fdsk(serialNumber), key);
+			}
+			catch (Knx.Bus.Common.Exceptions.CommunicationException ex)
+			{
+				Module1.uu(ex);
+				return null;
+			}
+			keys(serialNumber)[1] = key;
+			return key;
+		}
 
-		internal void loadDeviceSequenceCounters(byte[] sequences, string password) => throw new System.NotImplementedException();
+		internal void loadDeviceSequenceCounters(byte[] sequences, string password)
+		{
+			try
+			{
+				Knx.Falcon.ManufacturerSdk.SecurityData.Load(sequences, Module1.vb(password), m_sequenceCounters);
+				m_password = Module1.vb(password);
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+			}
+		}
 
-		internal System.Collections.Generic.List<byte[]> generateGroupKeyTable(int[] groupAddresses, bool proxyTable) => throw new System.NotImplementedException();
+		/// <summary>Entries of 2 bytes (the address's index in the device's group address table, from 1, or in a proxy's table the address) and the 16-byte key, for the addresses with a key.</summary>
+		internal System.Collections.Generic.List<byte[]> generateGroupKeyTable(int[] groupAddresses, bool proxyTable)
+		{
+			System.Collections.Generic.List<byte[]> table = new System.Collections.Generic.List<byte[]>();
+			for (int i = 0; i < groupAddresses.Length; i++)
+			{
+				if (m_groupKeys.TryGetValue(groupAddresses[i], out Knx.Bus.Common.EncryptedBuffer key))
+				{
+					int id = proxyTable ? groupAddresses[i] : i + 1;
+					table.Add([(byte)(id >> 8), (byte)id, .. key.Decrypt()]);
+				}
+			}
+			return table;
+		}
 
-		internal System.Collections.Generic.List<byte[]> generateIndividualAddressSecurityTable(string individualAddress) => throw new System.NotImplementedException();
+		internal System.Collections.Generic.List<byte[]> generateIndividualAddressSecurityTable(string individualAddress)
+		{
+			return generateIndividualAddressProxyTable(new int[] { ((Knx.Bus.Common.IndividualAddress)individualAddress).FullAddress });
+		}
 
-		internal System.Collections.Generic.List<byte[]> generateIndividualAddressProxyTable(int[] individualAddresses) => throw new System.NotImplementedException();
+		/// <summary>Entries of 2 bytes individual address and its 6-byte sequence counter.</summary>
+		internal System.Collections.Generic.List<byte[]> generateIndividualAddressProxyTable(int[] individualAddresses)
+		{
+			return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(individualAddresses, a => sequenceEntry(new Knx.Bus.Common.IndividualAddress((ushort)a))));
+		}
+
+		/// <summary>The individual address and its sequence counter, 8 bytes big-endian.</summary>
+		internal byte[] sequenceEntry(Knx.Bus.Common.IndividualAddress address)
+		{
+			byte[] entry = new byte[8];
+			System.Buffers.Binary.BinaryPrimitives.WriteUInt64BigEndian(entry, System.Collections.Generic.CollectionExtensions.GetValueOrDefault(m_sequenceCounters, address.ToString()));
+			entry[0] = (byte)(address.FullAddress >> 8);
+			entry[1] = (byte)address.FullAddress;
+			return entry;
+		}
+
+		private bool useKey(string address, Knx.Bus.Common.EncryptedBuffer key)
+		{
+			if (key != null)
+			{
+				m_addressKeys[address] = key;
+			}
+			return key != null;
+		}
+
+		private Knx.Bus.Common.EncryptedBuffer[] keys(string serialNumber)
+		{
+			if (!m_deviceKeys.TryGetValue(serialNumber, out Knx.Bus.Common.EncryptedBuffer[] keys))
+			{
+				keys = m_deviceKeys[serialNumber] = new Knx.Bus.Common.EncryptedBuffer[3];
+			}
+			return keys;
+		}
 	}
 }

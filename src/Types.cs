@@ -55,7 +55,8 @@ namespace ManagedBridge
 
 	internal enum SecurityMode
 	{
-		Disabled
+		Disabled,
+		Enabled
 	}
 
 	internal enum NetworkObjectCreationPolicy
@@ -80,7 +81,9 @@ namespace ManagedBridge
 		AddressTable = 1,
 		AssociationTable = 2,
 		ApplicationProgram = 3,
-		InterfaceProgram = 4
+		InterfaceProgram = 4,
+		Router = 6,
+		Security = 17
 	}
 
 	internal enum SBCState
@@ -89,12 +92,16 @@ namespace ManagedBridge
 
 	internal enum DownloadError
 	{
-		Success
+		Success,
+		SecurityInterfaceError
 	}
 
+	/// <summary>Why a device could not be reached (the codes of afe).</summary>
 	internal enum ConnectionError
 	{
-		None
+		None,
+		ConnectorError,
+		NoAnswer
 	}
 }
 

@@ -70,7 +70,8 @@ namespace Knx.Falcon.ManufacturerSdk
 			{
 				throw new Knx.Bus.Common.Exceptions.ConnectorException("The bus is not connected");
 			}
-			return Line.Find(address) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException($"No response from {address}");
+			LineDevice device = Line.Find(address) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException($"No response from {address}");
+			return Secured(device, System.Collections.Generic.CollectionExtensions.GetValueOrDefault(DeviceKeys, address.ToString()));
 		}
 
 		private void SetState(BusConnectionState state)

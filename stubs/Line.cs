@@ -21,7 +21,7 @@ namespace Knx.Falcon.ManufacturerSdk
 				string[] cells = row.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);
 				if (cells.Length >= 3 && !row.StartsWith('#'))
 				{
-					list.Add(new LineDevice((Knx.Bus.Common.IndividualAddress)cells[0], cells[1], cells[2]));
+					list.Add(new LineDevice((Knx.Bus.Common.IndividualAddress)cells[0], cells[1], cells[2], cells[3..]));
 				}
 			}
 			return list;
@@ -45,7 +45,7 @@ namespace Knx.Falcon.ManufacturerSdk
 		public static int ElementSizeOf(Knx.Bus.Common.PropertyDataType type)
 		{
 			int code = (int)type;
-			if (code >= 0x11 && code <= 0x1A)
+			if (code >= 0x11 && code <= 0x24)
 			{
 				return code - 0x10;
 			}
@@ -77,7 +77,8 @@ namespace Knx.Falcon.ManufacturerSdk
 	{
 		public const byte Unloaded = 0, Loaded = 1, Loading = 2, LoadError = 3;
 
-		public LineDevice(Knx.Bus.Common.IndividualAddress address, string serialNumber, string medium)
+		/// <summary>security: the RF domain address ("-" for none), then the FDSK of a secured device.</summary>
+		public LineDevice(Knx.Bus.Common.IndividualAddress address, string serialNumber, string medium, params string[] security)
 		{
 			Address = address;
 			SerialNumber = serialNumber;
@@ -91,6 +92,20 @@ namespace Knx.Falcon.ManufacturerSdk
 			for (ushort type = 1; type <= 4; type++)
 			{
 				Objects.Add(new InterfaceObject(type));
+			}
+			if (medium == "RF")
+			{
+				Objects.Add(new InterfaceObject(6));
+			}
+			if (security.Length > 0 && security[0] != "-")
+			{
+				DomainAddress = System.Convert.FromHexString(security[0]);
+			}
+			if (security.Length > 1)
+			{
+				var securityObject = new InterfaceObject(17);
+				securityObject.Properties[56] = new PropertyValue((Knx.Bus.Common.PropertyDataType)0x20, System.Convert.FromHexString(security[1]));
+				Objects.Add(securityObject);
 			}
 		}
 
