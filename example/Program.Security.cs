@@ -21,12 +21,12 @@ internal static unsafe partial class Program
 		bool invalid = false, unknown = false;
 		System.Console.WriteLine($"write 1.1.40 by serial number: {Module1.als("1.1.40", serial, 2, &invalid, &unknown, false)} (invalid tool key {invalid}, protected by unknown key {unknown})");
 		System.Console.WriteLine($"ping 1.1.40 with its tool key: {Module1.amz("1.1.40", serial) && Module1.qy(usb, Text("1.1.40"))}");
-		ManagedBridge.DeviceInfo* info = (ManagedBridge.DeviceInfo*)Module1.@new(112uL);
+		byte* info = (byte*)Module1.@new(112uL);
 		new System.Span<byte>(info, 112).Clear();
 		Module1.sx((std.s*)info, "1.1.40");
-		Module1.sx((std.s*)((byte*)info + 32), serial);
+		Module1.sx((std.s*)(info + 32), serial);
 		ManagedBridge.ConnectionError err;
-		System.Console.WriteLine($"serial number of 1.1.40: {Module1.alt(info, &err)} ({err})");
+		System.Console.WriteLine($"serial number of 1.1.40: {Module1.alt((ManagedBridge.DeviceInfo*)info, &err)} ({err})");
 		System.Console.WriteLine($"domain address of RF device 00FA:00000005: {Module1.alq("00FA:00000005", 2)}");
 		int[] groups = { 0x0801, 0x0802 };
 		foreach (int group in groups)
@@ -37,9 +37,8 @@ internal static unsafe partial class Program
 		{
 			System.Console.WriteLine($"{name} table: {table.Count} entries of {table[0].Length} bytes");
 		}
-		ManagedBridge.DeviceManager* manager = Module1.qq(usb, info);
-		ManagedBridge.DownloadError result = Module1.acn(*(ManagedBridge.DeviceMemoryManager**)((byte*)manager + 16), groups, new System.Collections.Generic.HashSet<int> { 0, 1 }, default, (percent, done) => System.Console.WriteLine($"  security interface: {percent}%{(done ? ", done" : "")}"));
-		System.Console.WriteLine($"security interface loaded: {result}");
+		ManagedBridge.DeviceManager* manager = Module1.qq(usb, (ManagedBridge.DeviceInfo*)info);
+		System.Console.WriteLine($"security interface loaded: {Module1.acn(*(ManagedBridge.DeviceMemoryManager**)((byte*)manager + 16), groups, new System.Collections.Generic.HashSet<int> { 0, 1 }, default, (percent, done) => System.Console.WriteLine($"  security interface: {percent}%{(done ? ", done" : "")}"))}");
 		Module1.aec(manager, true);
 		System.Console.WriteLine($"disconnect: {Module1.qx(usb)}; keys cleared: {Module1.amw(serial) == null}");
 		Module1.aor();

@@ -25,7 +25,7 @@ namespace ManagedBridge
 			return waited;
 		}
 
-		/// <summary>Switches the SBC bit (PID 56, coupler service control, of the router object) of the device the info names.</summary>
+		/// <summary>Writes the SBC state to the router object's PID 56 (coupler services control).</summary>
 		internal unsafe bool writeSBC(DeviceInfo* info, bool activate)
 		{
 			try
@@ -42,7 +42,6 @@ namespace ManagedBridge
 			}
 		}
 
-		/// <summary>The answer of the device with the serial number; null when none answers.</summary>
 		internal Knx.Bus.Common.DomainAndIndividualAddress readDomainAndIndividualAddressBySerialNumber(string serialNumber)
 		{
 			try
@@ -67,7 +66,7 @@ namespace ManagedBridge
 			return writeBySerialNumber(serialNumber, invalidToolKey, protectedByUnknownKey, ignoreInvalidToolkey, key => m_bus.Network.WriteIndividualAddress(serialNumber, individualAddress, key));
 		}
 
-		/// <summary>Writes to the device with the serial number secured with its tool key, else (or when the tool key is invalid and ignored) its FDSK.</summary>
+		/// <summary>Writes with the tool key, else (or when it is invalid and ignored) the FDSK.</summary>
 		private unsafe bool writeBySerialNumber(string serialNumber, bool* invalidToolKey, bool* protectedByUnknownKey, bool ignoreInvalidToolkey, System.Action<Knx.Bus.Common.EncryptedBuffer> write)
 		{
 			if (readDomainAndIndividualAddressBySerialNumber(serialNumber) == null)
@@ -107,7 +106,6 @@ namespace ManagedBridge
 			}
 		}
 
-		/// <summary>The serial number (PID 11) of the device the info names, "" with err set when it does not answer.</summary>
 		internal unsafe string readSerialNumber(DeviceInfo* info, ConnectionError* err)
 		{
 			try

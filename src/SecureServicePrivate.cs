@@ -6,27 +6,26 @@ namespace ManagedBridge
 		/// <summary>The caller's void(const unsigned char* data, int length) that stores the security data.</summary>
 		internal System.UIntPtr saveSecurityDataFn;
 
-		/// <summary>The caller's void(unsigned char* key, int length) that fills a new key, used for tool keys when set.</summary>
+		/// <summary>The caller's void(unsigned char* key, int length) that fills tool keys.</summary>
 		internal System.UIntPtr generateKeyFn;
 
 		private Knx.Falcon.ManufacturerSdk.Bus m_bus;
 
 		private SecurityMode m_securityMode;
 
-		/// <summary>Sequence counters by individual address, shared with the bus.</summary>
+		/// <summary>Shared with the bus: sequence counters, and the key used for each individual address.</summary>
 		private readonly System.Collections.Generic.Dictionary<string, ulong> m_sequenceCounters = new System.Collections.Generic.Dictionary<string, ulong>();
 
-		/// <summary>The key used to talk to each individual address, shared with the bus.</summary>
 		private readonly System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer> m_addressKeys = new System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer>();
 
-		/// <summary>FDSK, tool key and P2P key by serial number.</summary>
+		/// <summary>FDSK, tool key, P2P key by serial number.</summary>
 		private readonly System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer[]> m_deviceKeys = new System.Collections.Generic.Dictionary<string, Knx.Bus.Common.EncryptedBuffer[]>();
 
 		private readonly System.Collections.Generic.Dictionary<int, Knx.Bus.Common.EncryptedBuffer> m_groupKeys = new System.Collections.Generic.Dictionary<int, Knx.Bus.Common.EncryptedBuffer>();
 
 		private Knx.Bus.Common.EncryptedBuffer m_commonKey;
 
-		/// <summary>The password the sequence counters were loaded with; the saved security data is encrypted with it.</summary>
+		/// <summary>The password the counters were loaded with, the saved ones are encrypted with.</summary>
 		private System.Security.SecureString m_password = Module1.vb("");
 
 		internal void initBus(Knx.Falcon.ManufacturerSdk.Bus bus)
@@ -55,7 +54,7 @@ namespace ManagedBridge
 			m_commonKey = null;
 		}
 
-		/// <summary>Hands the sequence counters, encrypted with the password, to saveSecurityDataFn.</summary>
+		/// <summary>Hands the encrypted sequence counters to saveSecurityDataFn.</summary>
 		internal unsafe void saveSecurityData()
 		{
 			if (saveSecurityDataFn == System.UIntPtr.Zero)
@@ -89,7 +88,7 @@ namespace ManagedBridge
 			m_groupKeys[address] = new Knx.Bus.Common.EncryptedBuffer(key);
 		}
 
-		/// <summary>Keeps the keys of a device; a null or empty key is not known.</summary>
+		/// <summary>A null or empty key is not known.</summary>
 		internal void loadDeviceKeys(string serialNumber, byte[] fdsk, byte[] toolkey, byte[] p2pKey)
 		{
 			m_deviceKeys[serialNumber] = System.Array.ConvertAll(new byte[][] { fdsk, toolkey, p2pKey }, k => k == null || k.Length == 0 ? null : new Knx.Bus.Common.EncryptedBuffer(k));
@@ -115,7 +114,7 @@ namespace ManagedBridge
 			return m_commonKey;
 		}
 
-		/// <summary>Talks to the address with the device's tool key; false when none is known.</summary>
+		/// <summary>False when the key is not known.</summary>
 		internal bool useToolKey(string address, string serialNumber)
 		{
 			return useKey(address, toolKey(serialNumber));
@@ -131,7 +130,7 @@ namespace ManagedBridge
 			m_addressKeys.Remove(address);
 		}
 
-		/// <summary>A new tool key (from generateKeyFn when set), written to the device with the key it has now; null when the device does not take it.</summary>
+		/// <summary>A new tool key, written to the device with its current key; null when it does not take it.</summary>
 		internal unsafe Knx.Bus.Common.EncryptedBuffer generateToolKey(string serialNumber)
 		{
 			byte[] bytes = new byte[16];
@@ -173,7 +172,7 @@ namespace ManagedBridge
 			}
 		}
 
-		/// <summary>Entries of 2 bytes (the address's index in the device's group address table, from 1, or in a proxy's table the address) and the 16-byte key, for the addresses with a key.</summary>
+		/// <summary>Entries: the index (from 1) of the group address, in a proxy table the address, and its key.</summary>
 		internal System.Collections.Generic.List<byte[]> generateGroupKeyTable(int[] groupAddresses, bool proxyTable)
 		{
 			System.Collections.Generic.List<byte[]> table = new System.Collections.Generic.List<byte[]>();
@@ -193,13 +192,12 @@ namespace ManagedBridge
 			return generateIndividualAddressProxyTable(new int[] { ((Knx.Bus.Common.IndividualAddress)individualAddress).FullAddress });
 		}
 
-		/// <summary>Entries of 2 bytes individual address and its 6-byte sequence counter.</summary>
 		internal System.Collections.Generic.List<byte[]> generateIndividualAddressProxyTable(int[] individualAddresses)
 		{
 			return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(individualAddresses, a => sequenceEntry(new Knx.Bus.Common.IndividualAddress((ushort)a))));
 		}
 
-		/// <summary>The individual address and its sequence counter, 8 bytes big-endian.</summary>
+		/// <summary>The individual address (2 bytes) and its sequence counter (6).</summary>
 		internal byte[] sequenceEntry(Knx.Bus.Common.IndividualAddress address)
 		{
 			byte[] entry = new byte[8];

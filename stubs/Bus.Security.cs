@@ -10,7 +10,7 @@ namespace Knx.Falcon.ManufacturerSdk
 		/// <summary>The sequence number of the last secured request to each device, by individual address.</summary>
 		public System.Collections.Generic.Dictionary<string, ulong> SequenceCounters { get; set; } = new System.Collections.Generic.Dictionary<string, ulong>();
 
-		/// <summary>A secured device answers only to its tool key, with data security on; each secured request counts in its sequence counter.</summary>
+		/// <summary>A secured device answers only to its tool key, with data security on; each answer counts in its sequence counter.</summary>
 		internal LineDevice Secured(LineDevice device, Knx.Bus.Common.EncryptedBuffer key)
 		{
 			if (device.ToolKey == null)
@@ -38,18 +38,13 @@ namespace Knx.Falcon.ManufacturerSdk
 
 		public void WriteIndividualAddress(string serialNumber, Knx.Bus.Common.IndividualAddress address, Knx.Bus.Common.EncryptedBuffer key) => bus.Secured(BySerialNumber(serialNumber), key).Address = address;
 
-		/// <summary>The stand-in line is one domain: a system broadcast and a broadcast reach the same devices.</summary>
+		/// <summary>The line is one domain: a system broadcast and a broadcast reach the same devices.</summary>
 		public void WriteDomainAddress(string serialNumber, Knx.Bus.Common.DomainAddress domainAddress, bool systemBroadcast, Knx.Bus.Common.EncryptedBuffer key) => bus.Secured(BySerialNumber(serialNumber), key).DomainAddress = domainAddress.Bytes;
 
-		/// <summary>Replaces the tool key of a secured device, reached with the key it has now.</summary>
 		public void WriteToolKey(string serialNumber, Knx.Bus.Common.EncryptedBuffer key, Knx.Bus.Common.EncryptedBuffer newKey) => bus.Secured(BySerialNumber(serialNumber), key).ToolKey = newKey.Decrypt();
 
 		private LineDevice BySerialNumber(string serialNumber)
 		{
-			if (bus.ConnectionState != BusConnectionState.Connected)
-			{
-				throw new Knx.Bus.Common.Exceptions.ConnectorException("The bus is not connected");
-			}
 			return Line.Devices.Find(d => d.SerialNumber.Replace(":", "") == serialNumber.Replace(":", "").ToUpperInvariant()) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException($"No response from serial number {serialNumber}");
 		}
 	}
@@ -66,37 +61,29 @@ namespace Knx.Falcon.ManufacturerSdk
 		}
 	}
 
-	/// <summary>Security data (sequence counters, "address counter" a line) kept encrypted (AES-GCM) with a password.</summary>
+	/// <summary>Sequence counters ("address counter" a line), kept AES-encrypted with a password.</summary>
 	public static class SecurityData
 	{
 		public static byte[] Save(System.Collections.Generic.Dictionary<string, ulong> counters, System.Security.SecureString password)
 		{
-			var text = new System.Text.StringBuilder();
-			foreach (System.Collections.Generic.KeyValuePair<string, ulong> counter in counters)
-			{
-				text.Append(counter.Key).Append(' ').Append(counter.Value).Append('\n');
-			}
-			byte[] plain = System.Text.Encoding.UTF8.GetBytes(text.ToString());
-			byte[] data = new byte[28 + plain.Length];
-			System.Security.Cryptography.RandomNumberGenerator.Fill(System.MemoryExtensions.AsSpan(data, 0, 12));
-			using var aes = new System.Security.Cryptography.AesGcm(Key(password), 16);
-			aes.Encrypt(System.MemoryExtensions.AsSpan(data, 0, 12), plain, System.MemoryExtensions.AsSpan(data, 28), System.MemoryExtensions.AsSpan(data, 12, 16));
-			return data;
+			string text = string.Concat(System.Linq.Enumerable.Select(counters, c => $"{c.Key} {c.Value}\n"));
+			return Aes(password).EncryptCbc(System.Text.Encoding.UTF8.GetBytes(text), new byte[16]);
 		}
 
-		/// <summary>Adds the counters of the data to the dictionary; throws when the password is not the one they were saved with.</summary>
+		/// <summary>Adds the saved counters to the dictionary; throws when the password is not the one they were saved with.</summary>
 		public static void Load(byte[] data, System.Security.SecureString password, System.Collections.Generic.Dictionary<string, ulong> counters)
 		{
-			byte[] plain = new byte[data.Length - 28];
-			using var aes = new System.Security.Cryptography.AesGcm(Key(password), 16);
-			aes.Decrypt(System.MemoryExtensions.AsSpan(data, 0, 12), System.MemoryExtensions.AsSpan(data, 28), System.MemoryExtensions.AsSpan(data, 12, 16), plain);
-			foreach (string line in System.Text.Encoding.UTF8.GetString(plain).Split('\n', System.StringSplitOptions.RemoveEmptyEntries))
+			foreach (string line in System.Text.Encoding.UTF8.GetString(Aes(password).DecryptCbc(data, new byte[16])).Split('\n', System.StringSplitOptions.RemoveEmptyEntries))
 			{
-				string[] cells = line.Split(' ');
-				counters[cells[0]] = ulong.Parse(cells[1]);
+				counters[line.Split(' ')[0]] = ulong.Parse(line.Split(' ')[1]);
 			}
 		}
 
-		private static byte[] Key(System.Security.SecureString password) => System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(new System.Net.NetworkCredential("", password).Password));
+		private static System.Security.Cryptography.Aes Aes(System.Security.SecureString password)
+		{
+			System.Security.Cryptography.Aes aes = System.Security.Cryptography.Aes.Create();
+			aes.Key = System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(new System.Net.NetworkCredential("", password).Password));
+			return aes;
+		}
 	}
 }
