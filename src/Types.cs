@@ -55,7 +55,8 @@ namespace ManagedBridge
 
 	internal enum SecurityMode
 	{
-		Disabled
+		Disabled,
+		Enabled
 	}
 
 	internal enum NetworkObjectCreationPolicy
@@ -82,6 +83,7 @@ namespace ManagedBridge
 		ApplicationProgram = 3,
 		InterfaceProgram = 4,
 		Router = 6,
+		Security = 17,
 		RfMedium = 19,
 		FirmwareUpdate = 50000
 	}
@@ -96,12 +98,16 @@ namespace ManagedBridge
 	{
 		Success,
 		CommunicationError,
-		LoadStateError
+		LoadStateError,
+		SecurityInterfaceError
 	}
 
+	/// <summary>Why a device could not be reached (the codes of afe).</summary>
 	internal enum ConnectionError
 	{
-		None
+		None,
+		ConnectorError,
+		NoAnswer
 	}
 }
 
