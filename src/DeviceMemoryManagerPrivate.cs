@@ -1,7 +1,7 @@
 namespace ManagedBridge
 {
 	/// <summary>The managed half of DeviceMemoryManager: programs one device's memory, properties and load states.</summary>
-	internal partial class DeviceMemoryManagerPrivate
+	internal unsafe partial class DeviceMemoryManagerPrivate
 	{
 		private readonly unsafe DeviceConnection* m_connection;
 
@@ -10,70 +10,348 @@ namespace ManagedBridge
 			m_connection = connection;
 		}
 
-		internal bool setProgMode(bool status) => throw new System.NotImplementedException();
+		/// <summary>The connection's Device (none answers when it could not be opened).</summary>
+		private Knx.Falcon.ManufacturerSdk.Device device => Module1.afd(m_connection) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException("No device answers on this connection");
 
-		internal bool switchProgMode() => throw new System.NotImplementedException();
+		internal bool setProgMode(bool status)
+		{
+			return call(() =>
+			{
+				device.SetProgrammingMode(status);
+				return true;
+			}, false);
+		}
 
-		internal bool unloadTable(ObjectIndex table) => throw new System.NotImplementedException();
+		internal bool switchProgMode()
+		{
+			return call(() => setProgMode(!device.ReadProgrammingMode()), false);
+		}
 
-		internal bool unloadTable(ObjectType type, int instance) => throw new System.NotImplementedException();
+		internal bool unloadTable(ObjectIndex table)
+		{
+			return control((int)table, 0, 0, 5, ev(4), 0);
+		}
 
-		internal bool loadTable(ObjectIndex table) => throw new System.NotImplementedException();
+		internal bool unloadTable(ObjectType type, int instance)
+		{
+			return control(-1, (int)type, instance, 5, ev(4), 0);
+		}
 
-		internal bool loadTable(ObjectType type, int instance) => throw new System.NotImplementedException();
+		internal bool loadTable(ObjectIndex table)
+		{
+			return control((int)table, 0, 0, 5, ev(1), 2);
+		}
 
-		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum) => throw new System.NotImplementedException();
+		internal bool loadTable(ObjectType type, int instance)
+		{
+			return control(-1, (int)type, instance, 5, ev(1), 2);
+		}
 
-		internal int allocSystemBTable(ObjectIndex table, int size, bool fillMemory, int fillByte) => throw new System.NotImplementedException();
+		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum)
+		{
+			return control((int)table, 0, 0, 5, ev(3, 0, (byte)(startAddress >> 8), (byte)startAddress, (byte)(size >> 8), (byte)size, 0xFF, 2, (byte)(withChecksum ? 0x80 : 0)), 2);
+		}
 
-		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte) => throw new System.NotImplementedException();
+		internal int allocSystemBTable(ObjectIndex table, int size, bool fillMemory, int fillByte)
+		{
+			return allocRelative((int)table, 0, 0, size, fillMemory, fillByte);
+		}
 
-		internal bool setLoadedState(ObjectIndex table, int startAddress) => throw new System.NotImplementedException();
+		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte)
+		{
+			return allocRelative(isSecurityEnabled() ? -1 : (int)table, (int)type, instance, size, fillMemory, fillByte);
+		}
 
-		internal bool setLoadedState(ObjectType type, int instance) => throw new System.NotImplementedException();
+		/// <summary>Records the table's start address (PID 7, table reference) and completes loading.</summary>
+		internal bool setLoadedState(ObjectIndex table, int startAddress)
+		{
+			return writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, ev(2), 1);
+		}
 
-		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => throw new System.NotImplementedException();
+		internal bool setLoadedState(ObjectType type, int instance)
+		{
+			return control(-1, (int)type, instance, 5, ev(2), 1);
+		}
 
-		internal bool setApplicationVersion(int version) => throw new System.NotImplementedException();
+		/// <summary>The application program's task segment and task control segment (additional load controls 2 and 4), then load completed.</summary>
+		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress)
+		{
+			return control(3, 0, 0, 5, ev(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, ev(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, ev(2), 1);
+		}
 
-		internal void setVerifyMode() => throw new System.NotImplementedException();
+		/// <summary>PID 25 (version) of the application program.</summary>
+		internal bool setApplicationVersion(int version)
+		{
+			return writeProperty(3, 25, 0x12, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
+		}
 
-		internal byte[] readMemory(int startAddress, int count) => throw new System.NotImplementedException();
+		/// <summary>Sets the verify mode bit (2) of PID 14, device control.</summary>
+		internal void setVerifyMode()
+		{
+			byte[] control = readProperty(0, 14, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, false);
+			if (control != null)
+			{
+				writeProperty(0, 14, 2, 1, 1, new byte[] { (byte)(control[0] | 4) }, false);
+			}
+		}
 
-		internal bool needsFullDownload(int flagAddress) => throw new System.NotImplementedException();
+		internal byte[] readMemory(int startAddress, int count)
+		{
+			return call(() =>
+			{
+				Knx.Falcon.ManufacturerSdk.Device target = device;
+				int block = Module1.afo(m_connection) - 3;
+				byte[] data = new byte[count];
+				for (int done = 0; done < count; done += block)
+				{
+					target.ReadMemory(startAddress + done, System.Math.Min(block, count - done)).CopyTo(data, done);
+				}
+				return data;
+			}, null);
+		}
 
-		internal bool writeDownloadFlag(int flagAddress) => throw new System.NotImplementedException();
+		/// <summary>A full download is needed unless the download flag (1) is found at flagAddress.</summary>
+		internal bool needsFullDownload(int flagAddress)
+		{
+			byte[] flag = readMemory(flagAddress, 1);
+			return flag == null || flag[0] != 1;
+		}
 
-		internal bool writeControlBlockTable(int index, byte[] data) => throw new System.NotImplementedException();
+		internal bool writeDownloadFlag(int flagAddress)
+		{
+			return writeMemory(flagAddress, new byte[] { 1 }, true, null, false);
+		}
 
-		internal bool writeMemory(int startAddress, byte[] data, bool verify, System.Action<double> cb, bool forceExtendedUsage) => throw new System.NotImplementedException();
+		/// <summary>PID 27, the memory control blocks (8 bytes each) of the table at index.</summary>
+		internal bool writeControlBlockTable(int index, byte[] data)
+		{
+			return writeProperty(index, 27, 0x18, 1, data.Length / 8, data, false);
+		}
 
-		internal unsafe void masterReset(MasterResetResult* result) => throw new System.NotImplementedException();
+		/// <summary>Writes in blocks of the connection's APDU length, reading each back when verify is set; cb gets the percentage done.</summary>
+		internal bool writeMemory(int startAddress, byte[] data, bool verify, System.Action<double> cb, bool forceExtendedUsage)
+		{
+			return call(() =>
+			{
+				Knx.Falcon.ManufacturerSdk.Device target = device;
+				int block = Module1.afo(m_connection) - (forceExtendedUsage ? 5 : 3);
+				for (int done = 0; done < data.Length; done += block)
+				{
+					byte[] part = data[done..System.Math.Min(done + block, data.Length)];
+					target.WriteMemory(startAddress + done, part, forceExtendedUsage);
+					if (verify && !System.Linq.Enumerable.SequenceEqual(target.ReadMemory(startAddress + done, part.Length, forceExtendedUsage), part))
+					{
+						Module1.ve($"{target.Address}: memory at 0x{startAddress + done:X4} differs from what was written", true);
+						return false;
+					}
+					cb?.Invoke((done + part.Length) * 100.0 / data.Length);
+				}
+				return true;
+			}, false);
+		}
 
-		internal bool writeControlProperty(int objectIndex, int propertyId, byte[] buffer) => throw new System.NotImplementedException();
+		/// <summary>Master reset keeping the address (erase code 7); MasterResetResult: 0 int error code (-1 no answer), 4 int process time (s).</summary>
+		internal unsafe void masterReset(MasterResetResult* result)
+		{
+			byte[] answer = call(() => device.MasterReset(7, 0), null);
+			*(int*)result = answer == null ? -1 : answer[0];
+			*(int*)((byte*)result + 4) = answer == null ? 0 : answer[1] << 8 | answer[2];
+		}
 
-		internal int setMaximalApduLength() => throw new System.NotImplementedException();
+		internal bool writeControlProperty(int objectIndex, int propertyId, byte[] buffer)
+		{
+			return control(objectIndex, 0, 0, propertyId, buffer, 2);
+		}
 
-		internal bool isInit() => throw new System.NotImplementedException();
+		/// <summary>Negotiates the longest APDU that the device takes; -1 when it does not answer.</summary>
+		internal int setMaximalApduLength()
+		{
+			return call(() => device.NegotiateApduLength(), -1);
+		}
+
+		internal bool isInit()
+		{
+			return Module1.afd(m_connection) != null;
+		}
 
 		internal unsafe DeviceConnection* connection() => m_connection;
 
-		internal bool isSecurityEnabled() => throw new System.NotImplementedException();
+		internal bool isSecurityEnabled()
+		{
+			return Module1.rq((an*)((byte*)m_connection + 8))?.DataSecurityEnabled == true;
+		}
 
-		internal byte[] readProperty(int objectIndex, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors) => throw new System.NotImplementedException();
+		internal byte[] readProperty(int objectIndex, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors)
+		{
+			return readProperty(objectIndex, 0, 0, propertyId, propertyType, index, nbElements, ignoreErrors, 1);
+		}
 
-		internal byte[] readPropertyExt(int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors, bool retry) => throw new System.NotImplementedException();
+		internal byte[] readPropertyExt(int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors, bool retry)
+		{
+			return readProperty(-1, objectType, instance, propertyId, propertyType, index, nbElements, ignoreErrors, retry ? 2 : 1);
+		}
 
-		internal bool writeProperty(int objectIndex, int propertyId, int dataType, int index, int count, byte[] data, bool verify) => throw new System.NotImplementedException();
+		internal bool writeProperty(int objectIndex, int propertyId, int dataType, int index, int count, byte[] data, bool verify)
+		{
+			return writeProperty(objectIndex, 0, 0, propertyId, dataType, index, count, data, verify, false);
+		}
 
-		internal bool writePropertyExt(int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead) => throw new System.NotImplementedException();
+		internal bool writePropertyExt(int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead)
+		{
+			return writeProperty(-1, objectType, instance, propertyId, dataType, index, count, data, verify, explicitValueRead);
+		}
 
-		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data) => throw new System.NotImplementedException();
+		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data)
+		{
+			return call(() => device.InvokeFunctionProperty((byte)objectIndex, (byte)propertyId, data)[0] == 0, false);
+		}
 
-		internal unsafe byte[] invokeFunctionPropertyExt(int objectType, int instance, int propertyId, byte[] command, int* error) => throw new System.NotImplementedException();
+		internal unsafe byte[] invokeFunctionPropertyExt(int objectType, int instance, int propertyId, byte[] command, int* error)
+		{
+			return function(() => device.InvokeFunctionProperty((ushort)objectType, instance, (ushort)propertyId, command), error);
+		}
 
-		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error) => throw new System.NotImplementedException();
+		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error)
+		{
+			return function(() => device.ReadFunctionPropertyState((byte)objectIndex, (byte)propertyId, command), error);
+		}
 
-		internal bool writeSBC(int value) => throw new System.NotImplementedException();
+		/// <summary>SBC control (PID 112) of the router object.</summary>
+		internal bool writeSBC(int value)
+		{
+			return writePropertyExt((int)ObjectType.Router, 1, 112, 2, 1, 1, new byte[] { (byte)value }, false, false);
+		}
+
+		/// <summary>Runs a request; logs its exception and gives failed instead.</summary>
+		private static T call<T>(System.Func<T> request, T failed)
+		{
+			try
+			{
+				return request();
+			}
+			catch (System.Exception ex)
+			{
+				Module1.uu(ex);
+				return failed;
+			}
+		}
+
+		/// <summary>The device's answer to a function property (return code first); error 0, 1 (communication) or 2 (no answer).</summary>
+		private static unsafe byte[] function(System.Func<byte[]> request, int* error)
+		{
+			int code = 0;
+			byte[] answer = null;
+			try
+			{
+				answer = request();
+			}
+			catch (Knx.Bus.Common.Exceptions.NoResponseReceivedException ex)
+			{
+				code = 2;
+				Module1.uu(ex);
+			}
+			catch (System.Exception ex2)
+			{
+				code = 1;
+				Module1.uu(ex2);
+			}
+			if (error != null)
+			{
+				*error = code;
+			}
+			return answer;
+		}
+
+		/// <summary>A load state control (10 bytes, event first).</summary>
+		private static byte[] ev(params byte[] head)
+		{
+			byte[] data = new byte[10];
+			head.CopyTo(data, 0);
+			return data;
+		}
+
+		/// <summary>Writes a control property (by object index, or by type and instance when objectIndex is -1) and checks the state the device answers.</summary>
+		private bool control(int objectIndex, int objectType, int instance, int propertyId, byte[] data, int expected)
+		{
+			return call(() =>
+			{
+				int state = write(objectIndex, objectType, instance, propertyId, 0, 1, 1, data)[0];
+				if (state != expected)
+				{
+					Module1.ve($"{device.Address}: state {state} after control {System.Convert.ToHexString(data)} of property {propertyId}, {expected} expected", true);
+				}
+				return state == expected;
+			}, false);
+		}
+
+		/// <summary>System B data relative allocation (additional load control 0x0B); the table's start (PID 7) or -1.</summary>
+		private int allocRelative(int objectIndex, int objectType, int instance, int size, bool fillMemory, int fillByte)
+		{
+			if (!control(objectIndex, objectType, instance, 5, ev(3, 0x0B, (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, (byte)(fillMemory ? 1 : 0), (byte)fillByte), 2))
+			{
+				return -1;
+			}
+			byte[] reference = readProperty(objectIndex, objectType, instance, 7, Knx.Bus.Common.PropertyDataType.UnsignedLong, 1, 1, false, 1);
+			return reference == null ? -1 : Module1.va(reference);
+		}
+
+		private byte[] read(int objectIndex, int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType type, int index, int count)
+		{
+			if (objectIndex < 0)
+			{
+				return device.ReadProperty((ushort)objectType, instance, (ushort)propertyId, type, index, count);
+			}
+			return device.ReadProperty((byte)objectIndex, (byte)propertyId, type, index, count, null);
+		}
+
+		private byte[] write(int objectIndex, int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data)
+		{
+			if (objectIndex < 0)
+			{
+				return device.WriteProperty((ushort)objectType, instance, (ushort)propertyId, (Knx.Bus.Common.PropertyDataType)dataType, index, count, data);
+			}
+			return device.WriteProperty((byte)objectIndex, (byte)propertyId, (Knx.Bus.Common.PropertyDataType)dataType, index, count, data);
+		}
+
+		private byte[] readProperty(int objectIndex, int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType type, int index, int count, bool ignoreErrors, int attempts)
+		{
+			for (int attempt = 1; ; attempt++)
+			{
+				try
+				{
+					return read(objectIndex, objectType, instance, propertyId, type, index, count);
+				}
+				catch (System.Exception ex) when (attempt >= attempts)
+				{
+					if (!ignoreErrors)
+					{
+						Module1.uu(ex);
+					}
+					return null;
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		/// <summary>Writes a property; verify compares the device's answer, or a read that follows when explicitValueRead is set.</summary>
+		private bool writeProperty(int objectIndex, int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead)
+		{
+			return call(() =>
+			{
+				byte[] answer = write(objectIndex, objectType, instance, propertyId, dataType, index, count, data);
+				if (verify && explicitValueRead)
+				{
+					answer = read(objectIndex, objectType, instance, propertyId, (Knx.Bus.Common.PropertyDataType)dataType, index, count);
+				}
+				if (verify && !System.Linq.Enumerable.SequenceEqual(answer, data))
+				{
+					Module1.ve($"{device.Address}: property {propertyId} holds {System.Convert.ToHexString(answer)} after {System.Convert.ToHexString(data)} was written", true);
+					return false;
+				}
+				return true;
+			}, false);
+		}
 	}
 }

@@ -80,7 +80,8 @@ namespace ManagedBridge
 		AddressTable = 1,
 		AssociationTable = 2,
 		ApplicationProgram = 3,
-		InterfaceProgram = 4
+		InterfaceProgram = 4,
+		Router = 6
 	}
 
 	internal enum SBCState

@@ -52,34 +52,62 @@ namespace Knx.Falcon.ManufacturerSdk
 			return device.ReadProperty(device.ObjectOfType(objectType, instance), propertyId, start, count);
 		}
 
-		public void WriteProperty(byte objectIndex, byte propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		/// <summary>Writes a property; returns the device's answer (the elements written as it now holds them; the load state for PID 5).</summary>
+		public byte[] WriteProperty(byte objectIndex, byte propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
 		{
 			LineDevice device = Target;
-			device.WriteProperty(device.ObjectAt(objectIndex), propertyId, type, start, count, data);
+			return device.WriteProperty(device.ObjectAt(objectIndex), propertyId, type, start, count, data);
 		}
 
-		public void WriteProperty(ushort objectType, int instance, ushort propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		public byte[] WriteProperty(ushort objectType, int instance, ushort propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
 		{
 			LineDevice device = Target;
-			device.WriteProperty(device.ObjectOfType(objectType, instance), propertyId, type, start, count, data);
+			return device.WriteProperty(device.ObjectOfType(objectType, instance), propertyId, type, start, count, data);
 		}
 
-		/// <summary>Reads memory; one request carries at most UsedApduLength - 3 bytes.</summary>
-		public byte[] ReadMemory(int address, int count)
+		/// <summary>Function property command; the answer starts with the return code (0 success).</summary>
+		public byte[] InvokeFunctionProperty(byte objectIndex, byte propertyId, byte[] data)
 		{
-			CheckMemoryRequest(address, count);
+			LineDevice device = Target;
+			return device.CallFunction(device.ObjectAt(objectIndex), propertyId, data, false);
+		}
+
+		public byte[] InvokeFunctionProperty(ushort objectType, int instance, ushort propertyId, byte[] data)
+		{
+			LineDevice device = Target;
+			return device.CallFunction(device.ObjectOfType(objectType, instance), propertyId, data, false);
+		}
+
+		/// <summary>Function property state read: the answer starts with the return code.</summary>
+		public byte[] ReadFunctionPropertyState(byte objectIndex, byte propertyId, byte[] data)
+		{
+			LineDevice device = Target;
+			return device.CallFunction(device.ObjectAt(objectIndex), propertyId, data, true);
+		}
+
+		public bool ReadProgrammingMode() => Target.ProgrammingMode;
+
+		public void SetProgrammingMode(bool on) => Target.ProgrammingMode = on;
+
+		/// <summary>Master reset (restart type 1): answers error code, process time (2 bytes, s).</summary>
+		public byte[] MasterReset(int eraseCode, int channel) => Target.MasterReset(eraseCode, channel);
+
+		/// <summary>Reads memory; one request carries at most UsedApduLength - 3 bytes (- 5 with the extended services).</summary>
+		public byte[] ReadMemory(int address, int count, bool extended = false)
+		{
+			CheckMemoryRequest(address, count, extended);
 			return Target.Memory[address..(address + count)];
 		}
 
-		public void WriteMemory(int address, byte[] data)
+		public void WriteMemory(int address, byte[] data, bool extended = false)
 		{
-			CheckMemoryRequest(address, data.Length);
+			CheckMemoryRequest(address, data.Length, extended);
 			data.CopyTo(Target.Memory, address);
 		}
 
-		private void CheckMemoryRequest(int address, int count)
+		private void CheckMemoryRequest(int address, int count, bool extended)
 		{
-			if (count < 1 || count > UsedApduLength - 3 || address < 0 || address + count > 0x10000)
+			if (count < 1 || count > UsedApduLength - (extended ? 5 : 3) || address < 0 || address + count > 0x10000)
 			{
 				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: memory request of {count} bytes at 0x{address:X4} refused (APDU length {UsedApduLength})");
 			}

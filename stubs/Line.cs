@@ -70,6 +70,9 @@ namespace Knx.Falcon.ManufacturerSdk
 
 		/// <summary>Segments allocated by additional load controls while loading: (start address, size).</summary>
 		public System.Collections.Generic.List<(int Start, int Size)> Segments { get; } = new System.Collections.Generic.List<(int, int)>();
+
+		/// <summary>Function properties by PID: (data, state read) to the answer, return code first.</summary>
+		public System.Collections.Generic.Dictionary<int, System.Func<byte[], bool, byte[]>> Functions { get; } = new System.Collections.Generic.Dictionary<int, System.Func<byte[], bool, byte[]>>();
 	}
 
 	/// <summary>One simulated device on the line.</summary>
@@ -87,6 +90,12 @@ namespace Knx.Falcon.ManufacturerSdk
 			device.Properties[11] = new PropertyValue(Knx.Bus.Common.PropertyDataType.Generic06, serial);
 			device.Properties[25] = new PropertyValue(Knx.Bus.Common.PropertyDataType.Generic02, new byte[] { 0x00, 0x01 });
 			device.Properties[56] = new PropertyValue(Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { 0x00, (byte)(medium == "RF" ? 55 : 254) });
+			device.Properties[14] = new PropertyValue(Knx.Bus.Common.PropertyDataType.UnsignedChar, new byte[1]);
+			// PID_DEVICE_DESCRIPTOR: System B mask version, medium in the high nibble (TP 0, PL 1, RF 2, IP 5).
+			device.Properties[83] = new PropertyValue(Knx.Bus.Common.PropertyDataType.Generic02, new byte[] { (byte)(System.Array.IndexOf(new[] { "TP", "PL", "RF", "", "", "IP" }, medium) << 4 | 0x07), 0xB0 });
+			// A manufacturer function property: a command keeps its data as the state that a state read answers.
+			byte[] state = System.Array.Empty<byte>();
+			device.Functions[201] = (data, stateRead) => [0, .. stateRead ? state : state = data];
 			Objects.Add(device);
 			for (ushort type = 1; type <= 4; type++)
 			{
@@ -152,12 +161,12 @@ namespace Knx.Falcon.ManufacturerSdk
 			return value.Data[((start - 1) * size)..((start - 1 + count) * size)];
 		}
 
-		public void WriteProperty(InterfaceObject obj, int propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
+		public byte[] WriteProperty(InterfaceObject obj, int propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
 		{
 			if (propertyId == 5)
 			{
 				ControlLoadState(obj, data);
-				return;
+				return new byte[] { obj.LoadState };
 			}
 			if (!obj.Properties.TryGetValue(propertyId, out PropertyValue value))
 			{
@@ -176,6 +185,37 @@ namespace Knx.Falcon.ManufacturerSdk
 				value.Data = grown;
 			}
 			data.CopyTo(value.Data, (start - 1) * size);
+			return ReadProperty(obj, propertyId, start, count);
+		}
+
+		public byte[] CallFunction(InterfaceObject obj, int propertyId, byte[] data, bool stateRead)
+		{
+			if (!obj.Functions.TryGetValue(propertyId, out System.Func<byte[], bool, byte[]> function))
+			{
+				throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: object type {obj.ObjectType} has no function property {propertyId}");
+			}
+			return function(data, stateRead);
+		}
+
+		/// <summary>Erase codes 1 (restart), 2 (factory reset, address 15.15.255) and 7 (factory reset keeping the address); answers error code, process time.</summary>
+		public byte[] MasterReset(int eraseCode, int channel)
+		{
+			if (eraseCode != 1 && eraseCode != 2 && eraseCode != 7)
+			{
+				return new byte[] { 2, 0, 0 };
+			}
+			if (channel != 0)
+			{
+				return new byte[] { 3, 0, 0 };
+			}
+			// One second, and one for each object that it unloads.
+			byte time = (byte)(1 + (eraseCode == 1 ? 0 : Objects.FindAll(o => o.LoadState != Unloaded).Count));
+			if (eraseCode != 1)
+			{
+				Line.Devices[Line.Devices.IndexOf(this)] = new LineDevice(eraseCode == 2 ? new Knx.Bus.Common.IndividualAddress(0xFFFF) : Address, SerialNumber, Medium);
+			}
+			ProgrammingMode = false;
+			return new byte[] { 0, 0, time };
 		}
 
 		/// <summary>The KNX load state machine driven by the events written to PID 5.</summary>
@@ -190,7 +230,11 @@ namespace Knx.Falcon.ManufacturerSdk
 					obj.LoadState = obj.LoadState == Loading && LoadCompletes(obj) ? Loaded : LoadError;
 					break;
 				case 3:
-					if (obj.LoadState == Loading && data.Length == 10)
+					if (obj.LoadState == Loading && data.Length == 10 && data[1] == 0x0B)
+					{
+						AllocateRelative(obj, data[2] << 24 | data[3] << 16 | data[4] << 8 | data[5], (data[6] & 1) != 0, data[7]);
+					}
+					else if (obj.LoadState == Loading && data.Length == 10)
 					{
 						obj.Segments.Add((data[2] << 8 | data[3], data[4] << 8 | data[5]));
 					}
@@ -205,6 +249,27 @@ namespace Knx.Falcon.ManufacturerSdk
 					break;
 				default:
 					throw new Knx.Bus.Common.Exceptions.CommunicationException($"{Address}: load state control {System.Convert.ToHexString(data)} refused");
+			}
+		}
+
+		/// <summary>Data relative allocation (System B): the segment goes after every segment allocated so far (from 0x1000); PID 7 gives its start.</summary>
+		private void AllocateRelative(InterfaceObject obj, int size, bool fill, byte fillByte)
+		{
+			int start = 0x1000;
+			foreach (InterfaceObject other in Objects)
+			{
+				other.Segments.ForEach(s => start = System.Math.Max(start, s.Start + s.Size));
+			}
+			if (size < 1 || start + size > 0x10000)
+			{
+				obj.LoadState = LoadError;
+				return;
+			}
+			obj.Segments.Add((start, size));
+			obj.Properties[7] = new PropertyValue(Knx.Bus.Common.PropertyDataType.UnsignedLong, new byte[] { 0, 0, (byte)(start >> 8), (byte)start });
+			if (fill)
+			{
+				System.Array.Fill(Memory, fillByte, start, size);
 			}
 		}
 
