@@ -10,6 +10,7 @@ internal static unsafe partial class Program
 		System.Console.WriteLine($"USB connect as 1.1.250: {Module1.qv(usb, Text("1.1.250"))}");
 		System.Console.WriteLine($"ping 1.1.1: {Module1.qy(usb, Text("1.1.1"))}");
 		System.Console.WriteLine($"ping 1.1.99: {Module1.qy(usb, Text("1.1.99"))}");
+		DeviceManagerJobs(usb);
 		System.Console.WriteLine($"disconnect: {Module1.qx(usb)}");
 		ManagedBridge.KnxAccessor* ip = Module1.qp((ManagedBridge.KnxAccessor*)Module1.@new(8uL));
 		System.Console.WriteLine($"IP tunnelling connect to 127.0.0.1:3671: {Module1.qw(ip, Text("127.0.0.1"), 3671, false)}");
