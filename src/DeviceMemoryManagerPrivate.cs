@@ -10,8 +10,7 @@ namespace ManagedBridge
 			m_connection = connection;
 		}
 
-		/// <summary>The connection's Device (none answers when it could not be opened).</summary>
-		private Knx.Falcon.ManufacturerSdk.Device device => Module1.afd(m_connection) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException("No device answers on this connection");
+		private Knx.Falcon.ManufacturerSdk.Device device => Module1.afd(m_connection) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException("No device was opened on this connection");
 
 		internal bool setProgMode(bool status)
 		{
@@ -22,70 +21,33 @@ namespace ManagedBridge
 			}, false);
 		}
 
-		internal bool switchProgMode()
-		{
-			return call(() => setProgMode(!device.ReadProgrammingMode()), false);
-		}
+		internal bool switchProgMode() => call(() => setProgMode(!device.ReadProgrammingMode()), false);
 
-		internal bool unloadTable(ObjectIndex table)
-		{
-			return control((int)table, 0, 0, 5, ev(4), 0);
-		}
+		internal bool unloadTable(ObjectIndex table) => control((int)table, 0, 0, 5, ev(4), 0);
 
-		internal bool unloadTable(ObjectType type, int instance)
-		{
-			return control(-1, (int)type, instance, 5, ev(4), 0);
-		}
+		internal bool unloadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(4), 0);
 
-		internal bool loadTable(ObjectIndex table)
-		{
-			return control((int)table, 0, 0, 5, ev(1), 2);
-		}
+		internal bool loadTable(ObjectIndex table) => control((int)table, 0, 0, 5, ev(1), 2);
 
-		internal bool loadTable(ObjectType type, int instance)
-		{
-			return control(-1, (int)type, instance, 5, ev(1), 2);
-		}
+		internal bool loadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(1), 2);
 
-		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum)
-		{
-			return control((int)table, 0, 0, 5, ev(3, 0, (byte)(startAddress >> 8), (byte)startAddress, (byte)(size >> 8), (byte)size, 0xFF, 2, (byte)(withChecksum ? 0x80 : 0)), 2);
-		}
+		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum) => control((int)table, 0, 0, 5, ev(3, 0, (byte)(startAddress >> 8), (byte)startAddress, (byte)(size >> 8), (byte)size, 0xFF, 2, (byte)(withChecksum ? 0x80 : 0)), 2);
 
-		internal int allocSystemBTable(ObjectIndex table, int size, bool fillMemory, int fillByte)
-		{
-			return allocRelative((int)table, 0, 0, size, fillMemory, fillByte);
-		}
+		internal int allocSystemBTable(ObjectIndex table, int size, bool fillMemory, int fillByte) => allocRelative((int)table, 0, 0, size, fillMemory, fillByte);
 
-		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte)
-		{
-			return allocRelative(isSecurityEnabled() ? -1 : (int)table, (int)type, instance, size, fillMemory, fillByte);
-		}
+		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte) => allocRelative(isSecurityEnabled() ? -1 : (int)table, (int)type, instance, size, fillMemory, fillByte);
 
-		/// <summary>Records the table's start address (PID 7, table reference) and completes loading.</summary>
-		internal bool setLoadedState(ObjectIndex table, int startAddress)
-		{
-			return writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, ev(2), 1);
-		}
+		/// <summary>Table reference (PID 7), then load completed.</summary>
+		internal bool setLoadedState(ObjectIndex table, int startAddress) => writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, ev(2), 1);
 
-		internal bool setLoadedState(ObjectType type, int instance)
-		{
-			return control(-1, (int)type, instance, 5, ev(2), 1);
-		}
+		internal bool setLoadedState(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(2), 1);
 
-		/// <summary>The application program's task segment and task control segment (additional load controls 2 and 4), then load completed.</summary>
-		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress)
-		{
-			return control(3, 0, 0, 5, ev(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, ev(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, ev(2), 1);
-		}
+		/// <summary>Task segment and task control (load controls 2, 4), then load completed.</summary>
+		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => control(3, 0, 0, 5, ev(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, ev(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, ev(2), 1);
 
-		/// <summary>PID 25 (version) of the application program.</summary>
-		internal bool setApplicationVersion(int version)
-		{
-			return writeProperty(3, 25, 0x12, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
-		}
+		internal bool setApplicationVersion(int version) => writeProperty(3, 25, 0x12, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
 
-		/// <summary>Sets the verify mode bit (2) of PID 14, device control.</summary>
+		/// <summary>Verify mode: bit 2 of PID 14.</summary>
 		internal void setVerifyMode()
 		{
 			byte[] control = readProperty(0, 14, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, false);
@@ -110,25 +72,18 @@ namespace ManagedBridge
 			}, null);
 		}
 
-		/// <summary>A full download is needed unless the download flag (1) is found at flagAddress.</summary>
+		/// <summary>True unless the flag (1) is at flagAddress.</summary>
 		internal bool needsFullDownload(int flagAddress)
 		{
 			byte[] flag = readMemory(flagAddress, 1);
 			return flag == null || flag[0] != 1;
 		}
 
-		internal bool writeDownloadFlag(int flagAddress)
-		{
-			return writeMemory(flagAddress, new byte[] { 1 }, true, null, false);
-		}
+		internal bool writeDownloadFlag(int flagAddress) => writeMemory(flagAddress, new byte[] { 1 }, true, null, false);
 
-		/// <summary>PID 27, the memory control blocks (8 bytes each) of the table at index.</summary>
-		internal bool writeControlBlockTable(int index, byte[] data)
-		{
-			return writeProperty(index, 27, 0x18, 1, data.Length / 8, data, false);
-		}
+		internal bool writeControlBlockTable(int index, byte[] data) => writeProperty(index, 27, 0x18, 1, data.Length / 8, data, false);
 
-		/// <summary>Writes in blocks of the connection's APDU length, reading each back when verify is set; cb gets the percentage done.</summary>
+		/// <summary>cb gets the percentage done.</summary>
 		internal bool writeMemory(int startAddress, byte[] data, bool verify, System.Action<double> cb, bool forceExtendedUsage)
 		{
 			return call(() =>
@@ -141,7 +96,7 @@ namespace ManagedBridge
 					target.WriteMemory(startAddress + done, part, forceExtendedUsage);
 					if (verify && !System.Linq.Enumerable.SequenceEqual(target.ReadMemory(startAddress + done, part.Length, forceExtendedUsage), part))
 					{
-						Module1.ve($"{target.Address}: memory at 0x{startAddress + done:X4} differs from what was written", true);
+						Module1.ve($"{target.Address}: verify failed at 0x{startAddress + done:X4}", true);
 						return false;
 					}
 					cb?.Invoke((done + part.Length) * 100.0 / data.Length);
@@ -150,7 +105,7 @@ namespace ManagedBridge
 			}, false);
 		}
 
-		/// <summary>Master reset keeping the address (erase code 7); MasterResetResult: 0 int error code (-1 no answer), 4 int process time (s).</summary>
+		/// <summary>Erase code 7: factory reset keeping the address.</summary>
 		internal unsafe void masterReset(MasterResetResult* result)
 		{
 			byte[] answer = call(() => device.MasterReset(7, 0), null);
@@ -158,71 +113,32 @@ namespace ManagedBridge
 			*(int*)((byte*)result + 4) = answer == null ? 0 : answer[1] << 8 | answer[2];
 		}
 
-		internal bool writeControlProperty(int objectIndex, int propertyId, byte[] buffer)
-		{
-			return control(objectIndex, 0, 0, propertyId, buffer, 2);
-		}
+		internal bool writeControlProperty(int objectIndex, int propertyId, byte[] buffer) => control(objectIndex, 0, 0, propertyId, buffer, 2);
 
-		/// <summary>Negotiates the longest APDU that the device takes; -1 when it does not answer.</summary>
-		internal int setMaximalApduLength()
-		{
-			return call(() => device.NegotiateApduLength(), -1);
-		}
+		internal int setMaximalApduLength() => call(() => device.NegotiateApduLength(), -1);
 
-		internal bool isInit()
-		{
-			return Module1.afd(m_connection) != null;
-		}
+		internal bool isInit() => Module1.afd(m_connection) != null;
 
 		internal unsafe DeviceConnection* connection() => m_connection;
 
-		internal bool isSecurityEnabled()
-		{
-			return Module1.rq((an*)((byte*)m_connection + 8))?.DataSecurityEnabled == true;
-		}
+		internal bool isSecurityEnabled() => Module1.rq((an*)((byte*)m_connection + 8))?.DataSecurityEnabled == true;
 
-		internal byte[] readProperty(int objectIndex, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors)
-		{
-			return readProperty(objectIndex, 0, 0, propertyId, propertyType, index, nbElements, ignoreErrors, 1);
-		}
+		internal byte[] readProperty(int objectIndex, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors) => readProperty(objectIndex, 0, 0, propertyId, propertyType, index, nbElements, ignoreErrors, 1);
 
-		internal byte[] readPropertyExt(int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors, bool retry)
-		{
-			return readProperty(-1, objectType, instance, propertyId, propertyType, index, nbElements, ignoreErrors, retry ? 2 : 1);
-		}
+		internal byte[] readPropertyExt(int objectType, int instance, int propertyId, Knx.Bus.Common.PropertyDataType propertyType, int index, int nbElements, bool ignoreErrors, bool retry) => readProperty(-1, objectType, instance, propertyId, propertyType, index, nbElements, ignoreErrors, retry ? 2 : 1);
 
-		internal bool writeProperty(int objectIndex, int propertyId, int dataType, int index, int count, byte[] data, bool verify)
-		{
-			return writeProperty(objectIndex, 0, 0, propertyId, dataType, index, count, data, verify, false);
-		}
+		internal bool writeProperty(int objectIndex, int propertyId, int dataType, int index, int count, byte[] data, bool verify) => writeProperty(objectIndex, 0, 0, propertyId, dataType, index, count, data, verify, false);
 
-		internal bool writePropertyExt(int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead)
-		{
-			return writeProperty(-1, objectType, instance, propertyId, dataType, index, count, data, verify, explicitValueRead);
-		}
+		internal bool writePropertyExt(int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead) => writeProperty(-1, objectType, instance, propertyId, dataType, index, count, data, verify, explicitValueRead);
 
-		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data)
-		{
-			return call(() => device.InvokeFunctionProperty((byte)objectIndex, (byte)propertyId, data)[0] == 0, false);
-		}
+		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data) => call(() => device.InvokeFunctionProperty((byte)objectIndex, (byte)propertyId, data)[0] == 0, false);
 
-		internal unsafe byte[] invokeFunctionPropertyExt(int objectType, int instance, int propertyId, byte[] command, int* error)
-		{
-			return function(() => device.InvokeFunctionProperty((ushort)objectType, instance, (ushort)propertyId, command), error);
-		}
+		internal unsafe byte[] invokeFunctionPropertyExt(int objectType, int instance, int propertyId, byte[] command, int* error) => function(() => device.InvokeFunctionProperty((ushort)objectType, instance, (ushort)propertyId, command), error);
 
-		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error)
-		{
-			return function(() => device.ReadFunctionPropertyState((byte)objectIndex, (byte)propertyId, command), error);
-		}
+		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error) => function(() => device.ReadFunctionPropertyState((byte)objectIndex, (byte)propertyId, command), error);
 
-		/// <summary>SBC control (PID 112) of the router object.</summary>
-		internal bool writeSBC(int value)
-		{
-			return writePropertyExt((int)ObjectType.Router, 1, 112, 2, 1, 1, new byte[] { (byte)value }, false, false);
-		}
+		internal bool writeSBC(int value) => writePropertyExt((int)ObjectType.Router, 1, 112, 2, 1, 1, new byte[] { (byte)value }, false, false);
 
-		/// <summary>Runs a request; logs its exception and gives failed instead.</summary>
 		private static T call<T>(System.Func<T> request, T failed)
 		{
 			try
@@ -236,7 +152,7 @@ namespace ManagedBridge
 			}
 		}
 
-		/// <summary>The device's answer to a function property (return code first); error 0, 1 (communication) or 2 (no answer).</summary>
+		/// <summary>The answer (return code first); error 1 communication, 2 no answer.</summary>
 		private static unsafe byte[] function(System.Func<byte[]> request, int* error)
 		{
 			int code = 0;
@@ -245,15 +161,10 @@ namespace ManagedBridge
 			{
 				answer = request();
 			}
-			catch (Knx.Bus.Common.Exceptions.NoResponseReceivedException ex)
+			catch (System.Exception ex)
 			{
-				code = 2;
+				code = ex is Knx.Bus.Common.Exceptions.NoResponseReceivedException ? 2 : 1;
 				Module1.uu(ex);
-			}
-			catch (System.Exception ex2)
-			{
-				code = 1;
-				Module1.uu(ex2);
 			}
 			if (error != null)
 			{
@@ -262,7 +173,6 @@ namespace ManagedBridge
 			return answer;
 		}
 
-		/// <summary>A load state control (10 bytes, event first).</summary>
 		private static byte[] ev(params byte[] head)
 		{
 			byte[] data = new byte[10];
@@ -270,7 +180,7 @@ namespace ManagedBridge
 			return data;
 		}
 
-		/// <summary>Writes a control property (by object index, or by type and instance when objectIndex is -1) and checks the state the device answers.</summary>
+		/// <summary>By object index, or by type and instance when objectIndex is -1; checks the state answered.</summary>
 		private bool control(int objectIndex, int objectType, int instance, int propertyId, byte[] data, int expected)
 		{
 			return call(() =>
@@ -278,13 +188,13 @@ namespace ManagedBridge
 				int state = write(objectIndex, objectType, instance, propertyId, 0, 1, 1, data)[0];
 				if (state != expected)
 				{
-					Module1.ve($"{device.Address}: state {state} after control {System.Convert.ToHexString(data)} of property {propertyId}, {expected} expected", true);
+					Module1.ve($"{device.Address}: state {state} after {System.Convert.ToHexString(data)}, {expected} expected", true);
 				}
 				return state == expected;
 			}, false);
 		}
 
-		/// <summary>System B data relative allocation (additional load control 0x0B); the table's start (PID 7) or -1.</summary>
+		/// <summary>Data relative allocation (load control 0x0B); the start (PID 7) or -1.</summary>
 		private int allocRelative(int objectIndex, int objectType, int instance, int size, bool fillMemory, int fillByte)
 		{
 			if (!control(objectIndex, objectType, instance, 5, ev(3, 0x0B, (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, (byte)(fillMemory ? 1 : 0), (byte)fillByte), 2))
@@ -335,7 +245,7 @@ namespace ManagedBridge
 			}
 		}
 
-		/// <summary>Writes a property; verify compares the device's answer, or a read that follows when explicitValueRead is set.</summary>
+		/// <summary>verify compares the answer, or a read when explicitValueRead is set.</summary>
 		private bool writeProperty(int objectIndex, int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead)
 		{
 			return call(() =>
@@ -347,7 +257,7 @@ namespace ManagedBridge
 				}
 				if (verify && !System.Linq.Enumerable.SequenceEqual(answer, data))
 				{
-					Module1.ve($"{device.Address}: property {propertyId} holds {System.Convert.ToHexString(answer)} after {System.Convert.ToHexString(data)} was written", true);
+					Module1.ve($"{device.Address}: property {propertyId} reads {System.Convert.ToHexString(answer)}", true);
 					return false;
 				}
 				return true;

@@ -8,6 +8,7 @@
 //   MediaCouplerManager a DeviceManager, then 48 MediaCouplerManager_p*
 //   DeviceConnection   0 gcroot<Device> (ee), 8 gcroot<Bus> (an), 16 DeviceInfo*
 //   Monitor            0 Monitor_p*
+//   MasterResetResult  0 int KNX error code (-1: no answer), 4 int process time (s)
 internal partial class Module1
 {
 	internal static bool jo;

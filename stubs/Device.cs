@@ -52,7 +52,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			return device.ReadProperty(device.ObjectOfType(objectType, instance), propertyId, start, count);
 		}
 
-		/// <summary>Writes a property; returns the device's answer (the elements written as it now holds them; the load state for PID 5).</summary>
+		/// <summary>Answers the elements written as now held (PID 5: the load state).</summary>
 		public byte[] WriteProperty(byte objectIndex, byte propertyId, Knx.Bus.Common.PropertyDataType type, int start, int count, byte[] data)
 		{
 			LineDevice device = Target;
@@ -65,7 +65,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			return device.WriteProperty(device.ObjectOfType(objectType, instance), propertyId, type, start, count, data);
 		}
 
-		/// <summary>Function property command; the answer starts with the return code (0 success).</summary>
+		/// <summary>Function property command; answers return code first.</summary>
 		public byte[] InvokeFunctionProperty(byte objectIndex, byte propertyId, byte[] data)
 		{
 			LineDevice device = Target;
@@ -78,7 +78,6 @@ namespace Knx.Falcon.ManufacturerSdk
 			return device.CallFunction(device.ObjectOfType(objectType, instance), propertyId, data, false);
 		}
 
-		/// <summary>Function property state read: the answer starts with the return code.</summary>
 		public byte[] ReadFunctionPropertyState(byte objectIndex, byte propertyId, byte[] data)
 		{
 			LineDevice device = Target;
@@ -89,10 +88,10 @@ namespace Knx.Falcon.ManufacturerSdk
 
 		public void SetProgrammingMode(bool on) => Target.ProgrammingMode = on;
 
-		/// <summary>Master reset (restart type 1): answers error code, process time (2 bytes, s).</summary>
+		/// <summary>Answers error code, process time (2 bytes, s).</summary>
 		public byte[] MasterReset(int eraseCode, int channel) => Target.MasterReset(eraseCode, channel);
 
-		/// <summary>Reads memory; one request carries at most UsedApduLength - 3 bytes (- 5 with the extended services).</summary>
+		/// <summary>Reads memory; one request carries at most UsedApduLength - 3 bytes (5 extended).</summary>
 		public byte[] ReadMemory(int address, int count, bool extended = false)
 		{
 			CheckMemoryRequest(address, count, extended);

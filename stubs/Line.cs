@@ -71,7 +71,7 @@ namespace Knx.Falcon.ManufacturerSdk
 		/// <summary>Segments allocated by additional load controls while loading: (start address, size).</summary>
 		public System.Collections.Generic.List<(int Start, int Size)> Segments { get; } = new System.Collections.Generic.List<(int, int)>();
 
-		/// <summary>Function properties by PID: (data, state read) to the answer, return code first.</summary>
+		/// <summary>Function properties: (data, state read) to the answer, return code first.</summary>
 		public System.Collections.Generic.Dictionary<int, System.Func<byte[], bool, byte[]>> Functions { get; } = new System.Collections.Generic.Dictionary<int, System.Func<byte[], bool, byte[]>>();
 	}
 
@@ -197,24 +197,16 @@ namespace Knx.Falcon.ManufacturerSdk
 			return function(data, stateRead);
 		}
 
-		/// <summary>Erase codes 1 (restart), 2 (factory reset, address 15.15.255) and 7 (factory reset keeping the address); answers error code, process time.</summary>
+		/// <summary>Erase code 7 (factory reset keeping the address) only.</summary>
 		public byte[] MasterReset(int eraseCode, int channel)
 		{
-			if (eraseCode != 1 && eraseCode != 2 && eraseCode != 7)
+			if (eraseCode != 7 || channel != 0)
 			{
-				return new byte[] { 2, 0, 0 };
-			}
-			if (channel != 0)
-			{
-				return new byte[] { 3, 0, 0 };
+				return new byte[] { (byte)(channel != 0 ? 3 : 2), 0, 0 };
 			}
 			// One second, and one for each object that it unloads.
-			byte time = (byte)(1 + (eraseCode == 1 ? 0 : Objects.FindAll(o => o.LoadState != Unloaded).Count));
-			if (eraseCode != 1)
-			{
-				Line.Devices[Line.Devices.IndexOf(this)] = new LineDevice(eraseCode == 2 ? new Knx.Bus.Common.IndividualAddress(0xFFFF) : Address, SerialNumber, Medium);
-			}
-			ProgrammingMode = false;
+			byte time = (byte)(1 + Objects.FindAll(o => o.LoadState != Unloaded).Count);
+			Line.Devices[Line.Devices.IndexOf(this)] = new LineDevice(Address, SerialNumber, Medium);
 			return new byte[] { 0, 0, time };
 		}
 
@@ -252,7 +244,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			}
 		}
 
-		/// <summary>Data relative allocation (System B): the segment goes after every segment allocated so far (from 0x1000); PID 7 gives its start.</summary>
+		/// <summary>System B: after every segment so far (from 0x1000); PID 7 gives its start.</summary>
 		private void AllocateRelative(InterfaceObject obj, int size, bool fill, byte fillByte)
 		{
 			int start = 0x1000;
