@@ -81,7 +81,8 @@ public unsafe class DeviceManagerTests
 	[Fact]
 	public void PropertiesFunctionsAndDeviceSettings()
 	{
-		ManagedBridge.DeviceMemoryManager* memory = Memory(Manager("1.1.2"));
+		ManagedBridge.DeviceManager* manager = Manager("1.1.2");
+		ManagedBridge.DeviceMemoryManager* memory = Memory(manager);
 		Knx.Bus.Common.PropertyDataType type = Knx.Bus.Common.PropertyDataType.UnsignedInt;
 		Assert.True(Module1.adn(memory, 3, 200, 4, 1, 2, new byte[] { 1, 2, 3, 4 }, true));
 		Assert.Equal(new byte[] { 3, 4 }, Module1.adi(memory, 3, 200, type, 2, 1, false));
@@ -95,6 +96,7 @@ public unsafe class DeviceManagerTests
 		Assert.Equal(new byte[] { 0, 5 }, Module1.adm(memory, 0, 1, 201, new byte[] { 5 }, &error));
 		Assert.Equal(0, error);
 		Assert.True(Module1.act(memory, 0x0102));
+		Assert.Equal(new byte[] { 1, 2 }, Module1.adi(memory, 3, 25, Knx.Bus.Common.PropertyDataType.Generic02, 1, 1, false));
 		Module1.acu(memory);
 		Assert.Equal(4, Device("1.1.2").Objects[0].Properties[14].Data[0]);
 		Assert.Equal(254, Module1.adf(memory));
@@ -102,6 +104,8 @@ public unsafe class DeviceManagerTests
 		Assert.False(Module1.ads(memory, 1));
 		Device("1.1.2").Objects.Add(new Knx.Falcon.ManufacturerSdk.InterfaceObject(6));
 		Assert.True(Module1.ads(memory, 1));
+		Module1.afd(Connection(manager)).Bus.EnableDataSecurity();
+		Assert.Null(Module1.adk(memory, 3, 2, 1, 200, type, 0, 1, true, false));
 	}
 
 	[Fact]
