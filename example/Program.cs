@@ -10,6 +10,7 @@ internal static unsafe partial class Program
 		System.Console.WriteLine($"USB connect as 1.1.250: {Module1.qv(usb, Text("1.1.250"))}");
 		System.Console.WriteLine($"ping 1.1.1: {Module1.qy(usb, Text("1.1.1"))}");
 		System.Console.WriteLine($"ping 1.1.99: {Module1.qy(usb, Text("1.1.99"))}");
+		DeviceManagerJobs(usb);
 		MonitorAndCoupler(usb);
 		Firmware(usb);
 		Security();
