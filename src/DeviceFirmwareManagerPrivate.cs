@@ -10,26 +10,26 @@ namespace ManagedBridge
 			m_connection = connection;
 		}
 
-		internal byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => run(() => device().ReadProperty((byte)objectIndex, (byte)propertyId, (Knx.Bus.Common.PropertyDataType)propertyType, startElement, count, null), null);
+		internal byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => Module1.ut(() => device().ReadProperty((byte)objectIndex, (byte)propertyId, (Knx.Bus.Common.PropertyDataType)propertyType, startElement, count, null), null);
 
-		internal ulong readSoftHardId(int propertyId) => run(() => readLong(propertyId, 1), ulong.MaxValue);
+		internal ulong readSoftHardId(int propertyId) => Module1.ut(() => readLong(propertyId, 1), ulong.MaxValue);
 
 		internal bool unloadUpdateObject() => control(new byte[] { 4 }, 0);
 
 		internal bool loadUpdateObject() => control(new byte[] { 1 }, 2);
 
 		/// <summary>A segment at the start of the update area (PID 51: start, size); ulong.MaxValue when it does not fit.</summary>
-		internal ulong allocSegment(ulong size) => run(() =>
+		internal ulong allocSegment(ulong size) => Module1.ut(() =>
 		{
 			ulong start = readLong(51, 1);
 			return size > readLong(51, 2) || !control(new byte[] { 3, 0, (byte)(start >> 8), (byte)start, (byte)(size >> 8), (byte)size, 255, 2, 0, 0 }, 2) ? ulong.MaxValue : start;
 		}, ulong.MaxValue);
 
-		internal bool writeFirmwareCRC(ushort crc) => run(() => write(52, Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { (byte)(crc >> 8), (byte)crc }), false);
+		internal bool writeFirmwareCRC(ushort crc) => Module1.ut(() => write(52, Knx.Bus.Common.PropertyDataType.UnsignedInt, new byte[] { (byte)(crc >> 8), (byte)crc }), false);
 
 		internal bool updateObjectLoadCompleted() => control(new byte[] { 2 }, 1);
 
-		internal bool writeFirmwareBlock(uint address, byte[] data) => run(() =>
+		internal bool writeFirmwareBlock(uint address, byte[] data) => Module1.ut(() =>
 		{
 			Knx.Falcon.ManufacturerSdk.Device target = device();
 			for (int done = 0; done < data.Length; done += target.UsedApduLength - 3)
@@ -40,10 +40,10 @@ namespace ManagedBridge
 		}, false);
 
 		/// <summary>Writes the data at the rescue area's address (PID 55).</summary>
-		internal bool patchRescueArea(byte[] data) => run(() => writeFirmwareBlock((uint)readLong(55, 1), data), false);
+		internal bool patchRescueArea(byte[] data) => Module1.ut(() => writeFirmwareBlock((uint)readLong(55, 1), data), false);
 
 		/// <summary>Restarts the device, which then runs the image loaded into its update object.</summary>
-		internal bool activateNewImage() => run(() =>
+		internal bool activateNewImage() => Module1.ut(() =>
 		{
 			device().Restart();
 			return true;
@@ -60,20 +60,6 @@ namespace ManagedBridge
 		}
 
 		/// <summary>Writes a load state control event; whether the update object is then in the given state.</summary>
-		private bool control(byte[] loadEvent, byte state) => run(() => write(5, Knx.Bus.Common.PropertyDataType.Control, loadEvent) && device().ReadProperty((ushort)ObjectType.FirmwareUpdate, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == state, false);
-
-		/// <summary>The job's result; on an exception, logs it and gives failed.</summary>
-		internal static T run<T>(System.Func<T> job, T failed)
-		{
-			try
-			{
-				return job();
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return failed;
-			}
-		}
+		private bool control(byte[] loadEvent, byte state) => Module1.ut(() => write(5, Knx.Bus.Common.PropertyDataType.Control, loadEvent) && device().ReadProperty((ushort)ObjectType.FirmwareUpdate, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == state, false);
 	}
 }

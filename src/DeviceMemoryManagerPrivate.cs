@@ -14,14 +14,14 @@ namespace ManagedBridge
 
 		internal bool setProgMode(bool status)
 		{
-			return call(() =>
+			return Module1.ut(() =>
 			{
 				device.SetProgrammingMode(status);
 				return true;
 			}, false);
 		}
 
-		internal bool switchProgMode() => call(() => setProgMode(!device.ReadProgrammingMode()), false);
+		internal bool switchProgMode() => Module1.ut(() => setProgMode(!device.ReadProgrammingMode()), false);
 
 		internal bool unloadTable(ObjectIndex table) => control((int)table, 0, 0, 5, ev(4), 0);
 
@@ -59,7 +59,7 @@ namespace ManagedBridge
 
 		internal byte[] readMemory(int startAddress, int count)
 		{
-			return call(() =>
+			return Module1.ut(() =>
 			{
 				Knx.Falcon.ManufacturerSdk.Device target = device;
 				int block = Module1.afo(m_connection) - 3;
@@ -86,7 +86,7 @@ namespace ManagedBridge
 		/// <summary>cb gets the percentage done.</summary>
 		internal bool writeMemory(int startAddress, byte[] data, bool verify, System.Action<double> cb, bool forceExtendedUsage)
 		{
-			return call(() =>
+			return Module1.ut(() =>
 			{
 				Knx.Falcon.ManufacturerSdk.Device target = device;
 				int block = Module1.afo(m_connection) - (forceExtendedUsage ? 5 : 3);
@@ -108,14 +108,14 @@ namespace ManagedBridge
 		/// <summary>Erase code 7: factory reset keeping the address.</summary>
 		internal unsafe void masterReset(MasterResetResult* result)
 		{
-			byte[] answer = call(() => device.MasterReset(7, 0), null);
+			byte[] answer = Module1.ut(() => device.MasterReset(7, 0), null);
 			*(int*)result = answer == null ? -1 : answer[0];
 			*(int*)((byte*)result + 4) = answer == null ? 0 : answer[1] << 8 | answer[2];
 		}
 
 		internal bool writeControlProperty(int objectIndex, int propertyId, byte[] buffer) => control(objectIndex, 0, 0, propertyId, buffer, 2);
 
-		internal int setMaximalApduLength() => call(() => device.NegotiateApduLength(), -1);
+		internal int setMaximalApduLength() => Module1.ut(() => device.NegotiateApduLength(), -1);
 
 		internal bool isInit() => Module1.afd(m_connection) != null;
 
@@ -131,26 +131,13 @@ namespace ManagedBridge
 
 		internal bool writePropertyExt(int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead) => writeProperty(-1, objectType, instance, propertyId, dataType, index, count, data, verify, explicitValueRead);
 
-		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data) => call(() => device.InvokeFunctionProperty((byte)objectIndex, (byte)propertyId, data)[0] == 0, false);
+		internal bool invokeFunctionProperty(int objectIndex, int propertyId, byte[] data) => Module1.ut(() => device.InvokeFunctionProperty((byte)objectIndex, (byte)propertyId, data)[0] == 0, false);
 
 		internal unsafe byte[] invokeFunctionPropertyExt(int objectType, int instance, int propertyId, byte[] command, int* error) => function(() => device.InvokeFunctionProperty((ushort)objectType, instance, (ushort)propertyId, command), error);
 
 		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error) => function(() => device.ReadFunctionPropertyState((byte)objectIndex, (byte)propertyId, command), error);
 
 		internal bool writeSBC(int value) => writePropertyExt((int)ObjectType.Router, 1, 112, 2, 1, 1, new byte[] { (byte)value }, false, false);
-
-		private static T call<T>(System.Func<T> request, T failed)
-		{
-			try
-			{
-				return request();
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return failed;
-			}
-		}
 
 		/// <summary>The answer (return code first); error 1 communication, 2 no answer.</summary>
 		private static unsafe byte[] function(System.Func<byte[]> request, int* error)
@@ -183,7 +170,7 @@ namespace ManagedBridge
 		/// <summary>By object index, or by type and instance when objectIndex is -1; checks the state answered.</summary>
 		private bool control(int objectIndex, int objectType, int instance, int propertyId, byte[] data, int expected)
 		{
-			return call(() =>
+			return Module1.ut(() =>
 			{
 				int state = write(objectIndex, objectType, instance, propertyId, 0, 1, 1, data)[0];
 				if (state != expected)
@@ -248,7 +235,7 @@ namespace ManagedBridge
 		/// <summary>verify compares the answer, or a read when explicitValueRead is set.</summary>
 		private bool writeProperty(int objectIndex, int objectType, int instance, int propertyId, int dataType, int index, int count, byte[] data, bool verify, bool explicitValueRead)
 		{
-			return call(() =>
+			return Module1.ut(() =>
 			{
 				byte[] answer = write(objectIndex, objectType, instance, propertyId, dataType, index, count, data);
 				if (verify && explicitValueRead)

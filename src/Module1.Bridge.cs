@@ -38,6 +38,20 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>The job's result; on an exception, logs it (uu) and gives failed.</summary>
+	internal static T ut<T>(System.Func<T> job, T failed)
+	{
+		try
+		{
+			return job();
+		}
+		catch (System.Exception ex)
+		{
+			uu(ex);
+			return failed;
+		}
+	}
+
 	internal unsafe static ManagedBridge.KnxAccessor* qp(ManagedBridge.KnxAccessor* a)
 	{
 		ManagedBridge.KnxAccessorPrivate* ptr = (ManagedBridge.KnxAccessorPrivate*)@new(16uL);
