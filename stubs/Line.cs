@@ -83,6 +83,7 @@ namespace Knx.Falcon.ManufacturerSdk
 		/// <summary>security: the RF domain address ("-" for none), then the FDSK of a secured device.</summary>
 		public LineDevice(Knx.Bus.Common.IndividualAddress address, string serialNumber, string medium, params string[] security)
 		{
+			this.security = security;
 			Address = address;
 			SerialNumber = serialNumber;
 			Medium = medium;
@@ -122,6 +123,8 @@ namespace Knx.Falcon.ManufacturerSdk
 				Objects.Add(securityObject);
 			}
 		}
+
+		private readonly string[] security;
 
 		public Knx.Bus.Common.IndividualAddress Address { get; set; }
 
@@ -227,7 +230,7 @@ namespace Knx.Falcon.ManufacturerSdk
 			}
 			// One second, and one for each object that it unloads.
 			byte time = (byte)(1 + Objects.FindAll(o => o.LoadState != Unloaded).Count);
-			Line.Devices[Line.Devices.IndexOf(this)] = new LineDevice(Address, SerialNumber, Medium);
+			Line.Devices[Line.Devices.IndexOf(this)] = new LineDevice(Address, SerialNumber, Medium, security);
 			return new byte[] { 0, 0, time };
 		}
 
