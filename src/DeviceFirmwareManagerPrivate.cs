@@ -10,7 +10,7 @@ namespace ManagedBridge
 			m_connection = connection;
 		}
 
-		internal byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => Module1.ut(() => device().ReadProperty((byte)objectIndex, (byte)propertyId, (Knx.Bus.Common.PropertyDataType)propertyType, startElement, count, null), null);
+		internal unsafe byte[] readProperty(int objectIndex, int propertyId, int propertyType, int startElement, int count) => new DeviceMemoryManagerPrivate(m_connection).readProperty(objectIndex, propertyId, (Knx.Bus.Common.PropertyDataType)propertyType, startElement, count, false);
 
 		internal ulong readSoftHardId(int propertyId) => Module1.ut(() => readLong(propertyId, 1), ulong.MaxValue);
 
@@ -29,15 +29,7 @@ namespace ManagedBridge
 
 		internal bool updateObjectLoadCompleted() => control(new byte[] { 2 }, 1);
 
-		internal bool writeFirmwareBlock(uint address, byte[] data) => Module1.ut(() =>
-		{
-			Knx.Falcon.ManufacturerSdk.Device target = device();
-			for (int done = 0; done < data.Length; done += target.UsedApduLength - 3)
-			{
-				target.WriteMemory((int)address + done, data[done..System.Math.Min(data.Length, done + target.UsedApduLength - 3)]);
-			}
-			return true;
-		}, false);
+		internal unsafe bool writeFirmwareBlock(uint address, byte[] data) => new DeviceMemoryManagerPrivate(m_connection).writeMemory((int)address, data, false, null, false);
 
 		/// <summary>Writes the data at the rescue area's address (PID 55).</summary>
 		internal bool patchRescueArea(byte[] data) => Module1.ut(() => writeFirmwareBlock((uint)readLong(55, 1), data), false);

@@ -12,41 +12,28 @@ namespace ManagedBridge
 
 		internal bool writeSBCControl(SBCState state)
 		{
-			return writeRouterProperty(112, 1, new byte[] { (byte)state });
+			return memory().writeSBC((int)state);
 		}
 
+		/// <summary>Unloads the router object, then starts loading it.</summary>
 		internal DownloadError beginDownload()
 		{
-			// router object (6): unload (4), start loading (1), then loading (2); SBC control PID 112, filter table PID 23
-			if (writeRouterProperty(5, 1, new byte[] { 4 }) && writeRouterProperty(5, 1, new byte[] { 1 }))
+			if (!memory().unloadTable(ObjectType.Router, 1))
 			{
-				return device().ReadProperty((ushort)ObjectType.Router, 1, 5, Knx.Bus.Common.PropertyDataType.Control, 1, 1)[0] == 2 ? DownloadError.Success : DownloadError.LoadStateError;
+				return DownloadError.CommunicationError;
 			}
-			return DownloadError.CommunicationError;
+			return memory().loadTable(ObjectType.Router, 1) ? DownloadError.Success : DownloadError.LoadStateError;
 		}
 
+		/// <summary>The router object's filter table (PID 23), from element tableOffset + 1.</summary>
 		internal bool writeToFilterTable(int tableOffset, byte[] data)
 		{
-			return writeRouterProperty(23, tableOffset + 1, data);
+			return memory().writePropertyExt((int)ObjectType.Router, 1, 23, 2, tableOffset + 1, data.Length, data, false, false);
 		}
 
-		private bool writeRouterProperty(ushort propertyId, int start, byte[] data)
+		private unsafe DeviceMemoryManagerPrivate memory()
 		{
-			try
-			{
-				device().WriteProperty((ushort)ObjectType.Router, 1, propertyId, Knx.Bus.Common.PropertyDataType.UnsignedChar, start, data.Length, data);
-				return true;
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return false;
-			}
-		}
-
-		private unsafe Knx.Falcon.ManufacturerSdk.Device device()
-		{
-			return Module1.afd(Module1.adh(m_memory)) ?? throw new Knx.Bus.Common.Exceptions.NoResponseReceivedException("The media coupler is not connected");
+			return Module1.adt((ed*)m_memory);
 		}
 	}
 }
