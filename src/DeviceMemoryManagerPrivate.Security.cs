@@ -38,17 +38,11 @@ namespace ManagedBridge
 		/// <summary>Writes the device's sequence counter to PID 59 (sequence number sending).</summary>
 		internal unsafe bool writeSequenceNumberSending()
 		{
-			try
+			return Module1.ut(() =>
 			{
-				Knx.Falcon.ManufacturerSdk.Device device = Module1.afd(m_connection);
 				device.WriteProperty((ushort)ObjectType.Security, 1, 59, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, Module1.ani((fe*)Module1.ami()).sequenceEntry(device.Address)[2..]);
 				return true;
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return false;
-			}
+			}, false);
 		}
 	}
 }

@@ -28,18 +28,13 @@ namespace ManagedBridge
 		/// <summary>Writes the SBC state to the router object's SBC control (PID 112, as MediaCouplerManagerPrivate does).</summary>
 		internal unsafe bool writeSBC(DeviceInfo* info, bool activate)
 		{
-			try
+			return Module1.ut(() =>
 			{
 				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
 				device.WriteProperty((ushort)ObjectType.Router, 1, 112, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) });
 				device.Disconnect();
 				return true;
-			}
-			catch (System.Exception ex)
-			{
-				Module1.uu(ex);
-				return false;
-			}
+			}, false);
 		}
 
 		internal Knx.Bus.Common.DomainAndIndividualAddress readDomainAndIndividualAddressBySerialNumber(string serialNumber)
