@@ -31,8 +31,14 @@ namespace ManagedBridge
 			return Module1.ut(() =>
 			{
 				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
-				device.WriteProperty((ushort)ObjectType.Router, 1, 112, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) });
-				device.Disconnect();
+				try
+				{
+					device.WriteProperty((ushort)ObjectType.Router, 1, 112, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) });
+				}
+				finally
+				{
+					device.Disconnect();
+				}
 				return true;
 			}, false);
 		}
@@ -106,8 +112,15 @@ namespace ManagedBridge
 			try
 			{
 				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
-				string serial = System.Convert.ToHexString(device.ReadProperty(0, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
-				device.Disconnect();
+				string serial;
+				try
+				{
+					serial = System.Convert.ToHexString(device.ReadProperty(0, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
+				}
+				finally
+				{
+					device.Disconnect();
+				}
 				*err = ConnectionError.None;
 				return serial[..4] + ":" + serial[4..];
 			}
