@@ -23,27 +23,27 @@ namespace ManagedBridge
 
 		internal bool switchProgMode() => Module1.ut(() => setProgMode(!device.ReadProgrammingMode()), false);
 
-		internal bool unloadTable(ObjectIndex table) => control((int)table, 0, 0, 5, ev(4), 0);
+		internal bool unloadTable(ObjectIndex table) => control((int)table, 0, 0, 5, loadEvent(4), 0);
 
-		internal bool unloadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(4), 0);
+		internal bool unloadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, loadEvent(4), 0);
 
-		internal bool loadTable(ObjectIndex table) => control((int)table, 0, 0, 5, ev(1), 2);
+		internal bool loadTable(ObjectIndex table) => control((int)table, 0, 0, 5, loadEvent(1), 2);
 
-		internal bool loadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(1), 2);
+		internal bool loadTable(ObjectType type, int instance) => control(-1, (int)type, instance, 5, loadEvent(1), 2);
 
-		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum) => control((int)table, 0, 0, 5, ev(3, 0, (byte)(startAddress >> 8), (byte)startAddress, (byte)(size >> 8), (byte)size, 0xFF, 2, (byte)(withChecksum ? 0x80 : 0)), 2);
+		internal bool allocTable(ObjectIndex table, int startAddress, int size, bool withChecksum) => control((int)table, 0, 0, 5, loadEvent(3, 0, (byte)(startAddress >> 8), (byte)startAddress, (byte)(size >> 8), (byte)size, 0xFF, 2, (byte)(withChecksum ? 0x80 : 0)), 2);
 
 		internal int allocSystemBTable(ObjectIndex table, int size, bool fillMemory, int fillByte) => allocRelative((int)table, 0, 0, size, fillMemory, fillByte);
 
 		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte) => allocRelative(isSecurityEnabled() ? -1 : (int)table, (int)type, instance, size, fillMemory, fillByte);
 
 		/// <summary>Table reference (PID 7), then load completed.</summary>
-		internal bool setLoadedState(ObjectIndex table, int startAddress) => writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, ev(2), 1);
+		internal bool setLoadedState(ObjectIndex table, int startAddress) => writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, loadEvent(2), 1);
 
-		internal bool setLoadedState(ObjectType type, int instance) => control(-1, (int)type, instance, 5, ev(2), 1);
+		internal bool setLoadedState(ObjectType type, int instance) => control(-1, (int)type, instance, 5, loadEvent(2), 1);
 
 		/// <summary>Task segment and task control (load controls 2, 4), then load completed.</summary>
-		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => control(3, 0, 0, 5, ev(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, ev(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, ev(2), 1);
+		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => control(3, 0, 0, 5, loadEvent(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, loadEvent(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, loadEvent(2), 1);
 
 		internal bool setApplicationVersion(int version) => writeProperty(3, 25, 0x12, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
 
@@ -160,7 +160,7 @@ namespace ManagedBridge
 			return answer;
 		}
 
-		private static byte[] ev(params byte[] head)
+		private static byte[] loadEvent(params byte[] head)
 		{
 			byte[] data = new byte[10];
 			head.CopyTo(data, 0);
@@ -184,7 +184,7 @@ namespace ManagedBridge
 		/// <summary>Data relative allocation (load control 0x0B); the start (PID 7) or -1.</summary>
 		private int allocRelative(int objectIndex, int objectType, int instance, int size, bool fillMemory, int fillByte)
 		{
-			if (!control(objectIndex, objectType, instance, 5, ev(3, 0x0B, (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, (byte)(fillMemory ? 1 : 0), (byte)fillByte), 2))
+			if (!control(objectIndex, objectType, instance, 5, loadEvent(3, 0x0B, (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, (byte)(fillMemory ? 1 : 0), (byte)fillByte), 2))
 			{
 				return -1;
 			}
