@@ -38,22 +38,22 @@ namespace ManagedBridge
 		internal int allocSystemBTable(ObjectIndex table, ObjectType type, int instance, int size, bool fillMemory, int fillByte) => allocRelative(isSecurityEnabled() ? -1 : (int)table, (int)type, instance, size, fillMemory, fillByte);
 
 		/// <summary>Table reference (PID 7), then load completed.</summary>
-		internal bool setLoadedState(ObjectIndex table, int startAddress) => writeProperty((int)table, 7, 9, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, loadEvent(2), 1);
+		internal bool setLoadedState(ObjectIndex table, int startAddress) => writeProperty((int)table, 7, (int)Knx.Bus.Common.PropertyDataType.UnsignedLong, 1, 1, new byte[] { (byte)(startAddress >> 24), (byte)(startAddress >> 16), (byte)(startAddress >> 8), (byte)startAddress }, false) && control((int)table, 0, 0, 5, loadEvent(2), 1);
 
 		internal bool setLoadedState(ObjectType type, int instance) => control(-1, (int)type, instance, 5, loadEvent(2), 1);
 
 		/// <summary>Task segment and task control (load controls 2, 4), then load completed.</summary>
-		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => control(3, 0, 0, 5, loadEvent(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control(3, 0, 0, 5, loadEvent(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control(3, 0, 0, 5, loadEvent(2), 1);
+		internal bool setApplicationLoadedState(int taskSegmentAddress, int taskControlSegmentAddress) => control((int)ObjectIndex.ApplicationProgram, 0, 0, 5, loadEvent(3, 2, (byte)(taskSegmentAddress >> 8), (byte)taskSegmentAddress), 2) && control((int)ObjectIndex.ApplicationProgram, 0, 0, 5, loadEvent(3, 4, (byte)(taskControlSegmentAddress >> 8), (byte)taskControlSegmentAddress), 2) && control((int)ObjectIndex.ApplicationProgram, 0, 0, 5, loadEvent(2), 1);
 
-		internal bool setApplicationVersion(int version) => writeProperty(3, 25, 0x12, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
+		internal bool setApplicationVersion(int version) => writeProperty((int)ObjectIndex.ApplicationProgram, 25, (int)Knx.Bus.Common.PropertyDataType.Generic02, 1, 1, new byte[] { (byte)(version >> 8), (byte)version }, false);
 
 		/// <summary>Verify mode: bit 2 of PID 14.</summary>
 		internal void setVerifyMode()
 		{
-			byte[] control = readProperty(0, 14, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, false);
+			byte[] control = readProperty((int)ObjectIndex.Device, 14, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, false);
 			if (control != null)
 			{
-				writeProperty(0, 14, 2, 1, 1, new byte[] { (byte)(control[0] | 4) }, false);
+				writeProperty((int)ObjectIndex.Device, 14, (int)Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(control[0] | 4) }, false);
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace ManagedBridge
 
 		internal bool writeDownloadFlag(int flagAddress) => writeMemory(flagAddress, new byte[] { 1 }, true, null, false);
 
-		internal bool writeControlBlockTable(int index, byte[] data) => writeProperty(index, 27, 0x18, 1, data.Length / 8, data, false);
+		internal bool writeControlBlockTable(int index, byte[] data) => writeProperty(index, 27, (int)Knx.Bus.Common.PropertyDataType.Generic08, 1, data.Length / 8, data, false);
 
 		/// <summary>cb gets the percentage done.</summary>
 		internal bool writeMemory(int startAddress, byte[] data, bool verify, System.Action<double> cb, bool forceExtendedUsage)
@@ -137,7 +137,7 @@ namespace ManagedBridge
 
 		internal unsafe byte[] readFunctionProperty(int objectIndex, int propertyId, byte[] command, int* error) => function(() => device.ReadFunctionPropertyState((byte)objectIndex, (byte)propertyId, command), error);
 
-		internal bool writeSBC(int value) => writePropertyExt((int)ObjectType.Router, 1, 112, 2, 1, 1, new byte[] { (byte)value }, false, false);
+		internal bool writeSBC(int value) => writePropertyExt((int)ObjectType.Router, 1, 112, (int)Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)value }, false, false);
 
 		/// <summary>The answer (return code first); error 1 communication, 2 no answer.</summary>
 		private static unsafe byte[] function(System.Func<byte[]> request, int* error)
@@ -172,7 +172,7 @@ namespace ManagedBridge
 		{
 			return Module1.ut(() =>
 			{
-				int state = write(objectIndex, objectType, instance, propertyId, 0, 1, 1, data)[0];
+				int state = write(objectIndex, objectType, instance, propertyId, (int)Knx.Bus.Common.PropertyDataType.Control, 1, 1, data)[0];
 				if (state != expected)
 				{
 					Module1.ve($"{device.Address}: state {state} after {System.Convert.ToHexString(data)}, {expected} expected", true);

@@ -28,7 +28,7 @@ namespace ManagedBridge
 		/// <summary>The router object's filter table (PID 23), from element tableOffset + 1.</summary>
 		internal bool writeToFilterTable(int tableOffset, byte[] data)
 		{
-			return memory().writePropertyExt((int)ObjectType.Router, 1, 23, 2, tableOffset + 1, data.Length, data, false, false);
+			return memory().writePropertyExt((int)ObjectType.Router, 1, 23, (int)Knx.Bus.Common.PropertyDataType.UnsignedChar, tableOffset + 1, data.Length, data, false, false);
 		}
 
 		private unsafe DeviceMemoryManagerPrivate memory()

@@ -115,7 +115,7 @@ namespace ManagedBridge
 				string serial;
 				try
 				{
-					serial = System.Convert.ToHexString(device.ReadProperty(0, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
+					serial = System.Convert.ToHexString(device.ReadProperty((byte)ObjectIndex.Device, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
 				}
 				finally
 				{

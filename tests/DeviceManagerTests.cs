@@ -102,7 +102,7 @@ public unsafe class DeviceManagerTests
 		Assert.Equal(254, Module1.adf(memory));
 		Assert.True(Module1.adg(memory));
 		Assert.False(Module1.ads(memory, 1));
-		Device("1.1.2").Objects.Add(new Knx.Falcon.ManufacturerSdk.InterfaceObject(6));
+		Device("1.1.2").Objects.Add(new Knx.Falcon.ManufacturerSdk.InterfaceObject((ushort)ManagedBridge.ObjectType.Router));
 		Assert.True(Module1.ads(memory, 1));
 		Module1.afd(Connection(manager)).Bus.EnableDataSecurity();
 		Assert.Null(Module1.adk(memory, 3, 2, 1, 200, type, 0, 1, true, false));

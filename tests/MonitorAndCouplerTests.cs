@@ -52,7 +52,7 @@ public unsafe class MonitorAndCouplerTests
 	{
 		Knx.Falcon.ManufacturerSdk.Line.Reset();
 		ManagedBridge.MediaCouplerManager* m = Coupler("1.1.0");
-		Knx.Falcon.ManufacturerSdk.InterfaceObject router = Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.0").ObjectOfType(6, 1);
+		Knx.Falcon.ManufacturerSdk.InterfaceObject router = Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.0").ObjectOfType((int)ManagedBridge.ObjectType.Router, 1);
 		Assert.True(Module1.aks(P(m), ManagedBridge.SBCState.Enabled));
 		Assert.Equal(new byte[] { 1 }, router.Properties[112].Data);
 		router.LoadState = Knx.Falcon.ManufacturerSdk.LineDevice.Loaded;

@@ -22,7 +22,7 @@ public unsafe class SecureServiceTests : System.IDisposable
 		Module1.amm(ManagedBridge.SecurityMode.Disabled);
 	}
 
-	private static Knx.Falcon.ManufacturerSdk.InterfaceObject Security => Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.4").ObjectOfType(17, 1);
+	private static Knx.Falcon.ManufacturerSdk.InterfaceObject Security => Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.4").ObjectOfType((int)ManagedBridge.ObjectType.Security, 1);
 
 	[System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
 	private static void Save(byte* data, int length) => saved = new System.ReadOnlySpan<byte>(data, length).ToArray();
@@ -58,7 +58,7 @@ public unsafe class SecureServiceTests : System.IDisposable
 	public void SbcAndWaitForStableConnection()
 	{
 		Assert.True(Module1.amb(Native.Info("1.1.5"), true));
-		Assert.Equal(1, Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.5").ObjectOfType(6, 1).Properties[112].Data[0]);
+		Assert.Equal(1, Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.5").ObjectOfType((int)ManagedBridge.ObjectType.Router, 1).Properties[112].Data[0]);
 		Assert.Equal(0, Module1.amd(5));
 		Module1.qx(accessor);
 		Assert.Equal(-1, Module1.alm(1));
