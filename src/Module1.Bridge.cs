@@ -1,5 +1,4 @@
-// Module1 members that Module1.cs calls and did not hold: the bridge's state, its log line, and the native
-// classes' constructors and destructors. Layouts (byte offsets):
+// The bridge's state, its log line, and the native classes' constructors and destructors. Layouts (byte offsets):
 //   KnxAccessor        0 KnxAccessorPrivate*
 //   KnxAccessorPrivate 0 gcroot<Bus> (an), 8 gcroot<ConnectionEventHandler> (fa)
 //   DeviceInfo         0 std::string individual address, 32 std::string serial number
@@ -259,6 +258,6 @@ internal partial class Module1
 		ManagedBridge.MediaCouplerManager_p* ptr = (ManagedBridge.MediaCouplerManager_p*)@new(8uL);
 		akz(alb((fb*)ptr), new ManagedBridge.MediaCouplerManagerPrivate(*(ManagedBridge.DeviceMemoryManager**)((byte*)a + 16)));
 		*(long*)((byte*)a + 48) = (long)ptr;
-		return (ManagedBridge.MediaCouplerManager*)a;
+		return a;
 	}
 }

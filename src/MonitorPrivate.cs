@@ -39,6 +39,5 @@ namespace ManagedBridge
 				Module1.uu(ex);
 			}
 		}
-
 	}
 }
