@@ -15,9 +15,9 @@ internal static unsafe partial class Program
 		Module1.sx((std.s*)config, "1.1.0");
 		Module1.sx((std.s*)(config + 32), "");
 		ManagedBridge.MediaCouplerManager* coupler = Module1.qs(usb, (ManagedBridge.MediaCouplerConfig*)config);
-		ManagedBridge.MediaCouplerManager_p* p = *(ManagedBridge.MediaCouplerManager_p**)((byte*)coupler + 48);
-		System.Console.WriteLine($"coupler 1.1.0 SBC enable: {Module1.aks(p, ManagedBridge.SBCState.Enabled)}, begin download: {Module1.aku(p)}");
-		System.Console.WriteLine($"filter table offset 8 = 01020304: {Module1.akw(p, 8, new byte[] { 1, 2, 3, 4 })}");
+		ManagedBridge.MediaCouplerManager_p* impl = *(ManagedBridge.MediaCouplerManager_p**)((byte*)coupler + 48);
+		System.Console.WriteLine($"coupler 1.1.0 SBC enable: {Module1.aks(impl, ManagedBridge.SBCState.Enabled)}, begin download: {Module1.aku(impl)}");
+		System.Console.WriteLine($"filter table offset 8 = 01020304: {Module1.akw(impl, 8, new byte[] { 1, 2, 3, 4 })}");
 		byte[] table = Module1.adj(*(ManagedBridge.DeviceMemoryManager**)((byte*)coupler + 16), (int)ManagedBridge.ObjectType.Router, 1, 23, Knx.Bus.Common.PropertyDataType.UnsignedChar, 9, 4, false, false);
 		System.Console.WriteLine($"read back: {System.Convert.ToHexString(table)}; clear");
 		Module1.alf(coupler, true);

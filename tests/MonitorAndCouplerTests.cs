@@ -23,7 +23,7 @@ public unsafe class MonitorAndCouplerTests
 
 	private static ManagedBridge.MediaCouplerManager* Coupler(string address) => Module1.qs(Native.Accessor("1.1.250"), (ManagedBridge.MediaCouplerConfig*)Native.Info(address));
 
-	private static ManagedBridge.MediaCouplerManager_p* P(ManagedBridge.MediaCouplerManager* m) => *(ManagedBridge.MediaCouplerManager_p**)((byte*)m + 48);
+	private static ManagedBridge.MediaCouplerManager_p* Impl(ManagedBridge.MediaCouplerManager* coupler) => *(ManagedBridge.MediaCouplerManager_p**)((byte*)coupler + 48);
 
 	[Fact]
 	public void WrittenGroupValuesAreReadBackWithTheirPriority()
@@ -51,26 +51,26 @@ public unsafe class MonitorAndCouplerTests
 	public void CouplerTakesSbcControlDownloadAndFilterTable()
 	{
 		Knx.Falcon.ManufacturerSdk.Line.Reset();
-		ManagedBridge.MediaCouplerManager* m = Coupler("1.1.0");
+		ManagedBridge.MediaCouplerManager* coupler = Coupler("1.1.0");
 		Knx.Falcon.ManufacturerSdk.InterfaceObject router = Knx.Falcon.ManufacturerSdk.Line.Find((Knx.Bus.Common.IndividualAddress)"1.1.0").ObjectOfType((int)ManagedBridge.ObjectType.Router, 1);
-		Assert.True(Module1.aks(P(m), ManagedBridge.SBCState.Enabled));
+		Assert.True(Module1.aks(Impl(coupler), ManagedBridge.SBCState.Enabled));
 		Assert.Equal(new byte[] { 1 }, router.Properties[112].Data);
 		router.LoadState = Knx.Falcon.ManufacturerSdk.LineDevice.Loaded;
-		Assert.Equal(ManagedBridge.DownloadError.Success, Module1.aku(P(m)));
+		Assert.Equal(ManagedBridge.DownloadError.Success, Module1.aku(Impl(coupler)));
 		Assert.Equal(Knx.Falcon.ManufacturerSdk.LineDevice.Loading, router.LoadState);
-		Assert.True(Module1.akw(P(m), 8, new byte[] { 1, 2, 3, 4 }));
+		Assert.True(Module1.akw(Impl(coupler), 8, new byte[] { 1, 2, 3, 4 }));
 		Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 1, 2, 3, 4 }, router.Properties[23].Data);
-		Module1.alf(m, true);
-		Assert.Equal(0L, *(long*)((byte*)m + 8));
-		Assert.Equal(0L, *(long*)m);
+		Module1.alf(coupler, true);
+		Assert.Equal(0L, *(long*)((byte*)coupler + 8));
+		Assert.Equal(0L, *(long*)coupler);
 	}
 
 	[Fact]
 	public void CouplerAddressWithNoDeviceFails()
 	{
-		ManagedBridge.MediaCouplerManager* m = Coupler("1.1.99");
-		Assert.NotEqual(ManagedBridge.DownloadError.Success, Module1.aku(P(m)));
-		Assert.False(Module1.aks(P(m), ManagedBridge.SBCState.Enabled));
-		Assert.False(Module1.akw(P(m), 8, new byte[] { 1 }));
+		ManagedBridge.MediaCouplerManager* coupler = Coupler("1.1.99");
+		Assert.NotEqual(ManagedBridge.DownloadError.Success, Module1.aku(Impl(coupler)));
+		Assert.False(Module1.aks(Impl(coupler), ManagedBridge.SBCState.Enabled));
+		Assert.False(Module1.akw(Impl(coupler), 8, new byte[] { 1 }));
 	}
 }
