@@ -30,15 +30,7 @@ namespace ManagedBridge
 		{
 			return Module1.ut(() =>
 			{
-				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
-				try
-				{
-					device.WriteProperty((ushort)ObjectType.Router, 1, 112, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) });
-				}
-				finally
-				{
-					device.Disconnect();
-				}
+				onDevice(info, device => device.WriteProperty((ushort)ObjectType.Router, 1, 112, Knx.Bus.Common.PropertyDataType.UnsignedChar, 1, 1, new byte[] { (byte)(activate ? 1 : 0) }));
 				return true;
 			}, false);
 		}
@@ -111,16 +103,7 @@ namespace ManagedBridge
 		{
 			try
 			{
-				Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
-				string serial;
-				try
-				{
-					serial = System.Convert.ToHexString(device.ReadProperty((byte)ObjectIndex.Device, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null));
-				}
-				finally
-				{
-					device.Disconnect();
-				}
+				string serial = System.Convert.ToHexString(onDevice(info, device => device.ReadProperty((byte)ObjectIndex.Device, 11, Knx.Bus.Common.PropertyDataType.Generic06, 1, 1, null)));
 				*err = ConnectionError.None;
 				return serial[..4] + ":" + serial[4..];
 			}
@@ -135,6 +118,20 @@ namespace ManagedBridge
 		internal string localIndividualAddress()
 		{
 			return m_bus.LocalIndividualAddress.ToString();
+		}
+
+		/// <summary>Opens the device that the info names, runs the request on it and disconnects it, also when the request throws.</summary>
+		private unsafe T onDevice<T>(DeviceInfo* info, System.Func<Knx.Falcon.ManufacturerSdk.Device, T> request)
+		{
+			Knx.Falcon.ManufacturerSdk.Device device = m_bus.OpenDevice((Knx.Bus.Common.IndividualAddress)Module1.ss((std.s*)info), Module1.nc);
+			try
+			{
+				return request(device);
+			}
+			finally
+			{
+				device.Disconnect();
+			}
 		}
 	}
 }
